@@ -1,0 +1,43 @@
+namespace BelsaVex
+{
+    partial class SignalStrength
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // SignalStrength
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Control;
+            this.DoubleBuffered = true;
+            this.Name = "SignalStrength";
+            this.Size = new System.Drawing.Size(324, 114);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.onPaint);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,294 @@
+namespace BelsaVex
+{
+    partial class TestViewer_IEC2_47_12_4_4_102
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panelRight = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.labelSettingInputImpedance = new System.Windows.Forms.Label();
+            this.checkInputImpedance = new System.Windows.Forms.CheckBox();
+            this.labelPreparationText = new System.Windows.Forms.Label();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.radioDCOffsetMinus300 = new System.Windows.Forms.RadioButton();
+            this.radioDCOffsetPlus300 = new System.Windows.Forms.RadioButton();
+            this.label3 = new System.Windows.Forms.Label();
+            this.radioDCOffset0 = new System.Windows.Forms.RadioButton();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.labelSettingOutputLead = new System.Windows.Forms.Label();
+            this.radioOutputLeadRA = new System.Windows.Forms.RadioButton();
+            this.radioOutputLeadLA = new System.Windows.Forms.RadioButton();
+            this.labelCriteriaText = new System.Windows.Forms.Label();
+            this.panelLeft = new System.Windows.Forms.Panel();
+            this.labelPreparation = new System.Windows.Forms.Label();
+            this.labelSetting = new System.Windows.Forms.Label();
+            this.labelCriteria = new System.Windows.Forms.Label();
+            this.panelRight.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.panelLeft.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelRight
+            // 
+            this.panelRight.Controls.Add(this.panel2);
+            this.panelRight.Controls.Add(this.labelPreparationText);
+            this.panelRight.Controls.Add(this.panel3);
+            this.panelRight.Controls.Add(this.panel1);
+            this.panelRight.Controls.Add(this.labelCriteriaText);
+            this.panelRight.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelRight.Location = new System.Drawing.Point(115, 0);
+            this.panelRight.Name = "panelRight";
+            this.panelRight.Size = new System.Drawing.Size(505, 258);
+            this.panelRight.TabIndex = 12;
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.labelSettingInputImpedance);
+            this.panel2.Controls.Add(this.checkInputImpedance);
+            this.panel2.Location = new System.Drawing.Point(3, 144);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(349, 52);
+            this.panel2.TabIndex = 36;
+            // 
+            // labelSettingInputImpedance
+            // 
+            this.labelSettingInputImpedance.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelSettingInputImpedance.Location = new System.Drawing.Point(0, 0);
+            this.labelSettingInputImpedance.Name = "labelSettingInputImpedance";
+            this.labelSettingInputImpedance.Size = new System.Drawing.Size(179, 25);
+            this.labelSettingInputImpedance.TabIndex = 6;
+            this.labelSettingInputImpedance.Text = "Input Impedance: ";
+            this.labelSettingInputImpedance.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // checkInputImpedance
+            // 
+            this.checkInputImpedance.AutoSize = true;
+            this.checkInputImpedance.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.checkInputImpedance.Location = new System.Drawing.Point(10, 25);
+            this.checkInputImpedance.Name = "checkInputImpedance";
+            this.checkInputImpedance.Size = new System.Drawing.Size(109, 21);
+            this.checkInputImpedance.TabIndex = 34;
+            this.checkInputImpedance.Text = "Enable 620KΩ";
+            this.checkInputImpedance.UseVisualStyleBackColor = true;
+            // 
+            // labelPreparationText
+            // 
+            this.labelPreparationText.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelPreparationText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPreparationText.Location = new System.Drawing.Point(3, 58);
+            this.labelPreparationText.Name = "labelPreparationText";
+            this.labelPreparationText.Size = new System.Drawing.Size(420, 25);
+            this.labelPreparationText.TabIndex = 35;
+            this.labelPreparationText.Text = "Setup ECG to 5mm/mV and 25mm/s";
+            this.labelPreparationText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.radioDCOffsetMinus300);
+            this.panel3.Controls.Add(this.radioDCOffsetPlus300);
+            this.panel3.Controls.Add(this.label3);
+            this.panel3.Controls.Add(this.radioDCOffset0);
+            this.panel3.Location = new System.Drawing.Point(3, 197);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(349, 52);
+            this.panel3.TabIndex = 33;
+            // 
+            // radioDCOffsetMinus300
+            // 
+            this.radioDCOffsetMinus300.AutoSize = true;
+            this.radioDCOffsetMinus300.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.radioDCOffsetMinus300.Location = new System.Drawing.Point(180, 25);
+            this.radioDCOffsetMinus300.Name = "radioDCOffsetMinus300";
+            this.radioDCOffsetMinus300.Size = new System.Drawing.Size(75, 21);
+            this.radioDCOffsetMinus300.TabIndex = 32;
+            this.radioDCOffsetMinus300.TabStop = true;
+            this.radioDCOffsetMinus300.Text = "-300 mV";
+            this.radioDCOffsetMinus300.UseVisualStyleBackColor = true;
+            // 
+            // radioDCOffsetPlus300
+            // 
+            this.radioDCOffsetPlus300.AutoSize = true;
+            this.radioDCOffsetPlus300.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.radioDCOffsetPlus300.Location = new System.Drawing.Point(85, 25);
+            this.radioDCOffsetPlus300.Name = "radioDCOffsetPlus300";
+            this.radioDCOffsetPlus300.Size = new System.Drawing.Size(79, 21);
+            this.radioDCOffsetPlus300.TabIndex = 30;
+            this.radioDCOffsetPlus300.TabStop = true;
+            this.radioDCOffsetPlus300.Text = "+300 mV";
+            this.radioDCOffsetPlus300.UseVisualStyleBackColor = true;
+            // 
+            // label3
+            // 
+            this.label3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.label3.Location = new System.Drawing.Point(0, 0);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(160, 25);
+            this.label3.TabIndex = 6;
+            this.label3.Text = "DC Offset: ";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // radioDCOffset0
+            // 
+            this.radioDCOffset0.AutoSize = true;
+            this.radioDCOffset0.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.radioDCOffset0.Location = new System.Drawing.Point(10, 25);
+            this.radioDCOffset0.Name = "radioDCOffset0";
+            this.radioDCOffset0.Size = new System.Drawing.Size(56, 21);
+            this.radioDCOffset0.TabIndex = 28;
+            this.radioDCOffset0.TabStop = true;
+            this.radioDCOffset0.Text = "0 mV";
+            this.radioDCOffset0.UseVisualStyleBackColor = true;
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.labelSettingOutputLead);
+            this.panel1.Controls.Add(this.radioOutputLeadRA);
+            this.panel1.Controls.Add(this.radioOutputLeadLA);
+            this.panel1.Location = new System.Drawing.Point(3, 91);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(349, 52);
+            this.panel1.TabIndex = 31;
+            // 
+            // labelSettingOutputLead
+            // 
+            this.labelSettingOutputLead.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelSettingOutputLead.Location = new System.Drawing.Point(0, 0);
+            this.labelSettingOutputLead.Name = "labelSettingOutputLead";
+            this.labelSettingOutputLead.Size = new System.Drawing.Size(160, 25);
+            this.labelSettingOutputLead.TabIndex = 6;
+            this.labelSettingOutputLead.Text = "Output Lead: ";
+            this.labelSettingOutputLead.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // radioOutputLeadRA
+            // 
+            this.radioOutputLeadRA.AutoSize = true;
+            this.radioOutputLeadRA.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.radioOutputLeadRA.Location = new System.Drawing.Point(10, 25);
+            this.radioOutputLeadRA.Name = "radioOutputLeadRA";
+            this.radioOutputLeadRA.Size = new System.Drawing.Size(62, 21);
+            this.radioOutputLeadRA.TabIndex = 28;
+            this.radioOutputLeadRA.TabStop = true;
+            this.radioOutputLeadRA.Text = "RA (R)";
+            this.radioOutputLeadRA.UseVisualStyleBackColor = true;
+            // 
+            // radioOutputLeadLA
+            // 
+            this.radioOutputLeadLA.AutoSize = true;
+            this.radioOutputLeadLA.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.radioOutputLeadLA.Location = new System.Drawing.Point(85, 25);
+            this.radioOutputLeadLA.Name = "radioOutputLeadLA";
+            this.radioOutputLeadLA.Size = new System.Drawing.Size(58, 21);
+            this.radioOutputLeadLA.TabIndex = 29;
+            this.radioOutputLeadLA.TabStop = true;
+            this.radioOutputLeadLA.Text = "LA (L)";
+            this.radioOutputLeadLA.UseVisualStyleBackColor = true;
+            // 
+            // labelCriteriaText
+            // 
+            this.labelCriteriaText.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelCriteriaText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelCriteriaText.Location = new System.Drawing.Point(3, 8);
+            this.labelCriteriaText.Name = "labelCriteriaText";
+            this.labelCriteriaText.Size = new System.Drawing.Size(424, 44);
+            this.labelCriteriaText.TabIndex = 21;
+            this.labelCriteriaText.Text = "Measure \"without 620KΩ impedance\" Vpp(lead II/I) as Vref.\r\nCompare \"with 620KΩ impedance\" Vpp > 0.94 Vref ";
+            // 
+            // panelLeft
+            // 
+            this.panelLeft.Controls.Add(this.labelPreparation);
+            this.panelLeft.Controls.Add(this.labelSetting);
+            this.panelLeft.Controls.Add(this.labelCriteria);
+            this.panelLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panelLeft.Location = new System.Drawing.Point(0, 0);
+            this.panelLeft.Name = "panelLeft";
+            this.panelLeft.Size = new System.Drawing.Size(115, 258);
+            this.panelLeft.TabIndex = 13;
+            // 
+            // labelPreparation
+            // 
+            this.labelPreparation.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelPreparation.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPreparation.Location = new System.Drawing.Point(3, 58);
+            this.labelPreparation.Name = "labelPreparation";
+            this.labelPreparation.Size = new System.Drawing.Size(112, 25);
+            this.labelPreparation.TabIndex = 8;
+            this.labelPreparation.Text = "Preparation:";
+            this.labelPreparation.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // labelSetting
+            // 
+            this.labelSetting.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelSetting.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelSetting.Location = new System.Drawing.Point(3, 91);
+            this.labelSetting.Name = "labelSetting";
+            this.labelSetting.Size = new System.Drawing.Size(112, 25);
+            this.labelSetting.TabIndex = 6;
+            this.labelSetting.Text = "Test Parameter:";
+            this.labelSetting.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // labelCriteria
+            // 
+            this.labelCriteria.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelCriteria.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelCriteria.Location = new System.Drawing.Point(32, 8);
+            this.labelCriteria.Name = "labelCriteria";
+            this.labelCriteria.Size = new System.Drawing.Size(83, 25);
+            this.labelCriteria.TabIndex = 3;
+            this.labelCriteria.Text = "Pass Criteria:";
+            this.labelCriteria.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            // 
+            // TestViewer_IEC2_47_12_4_4_102
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.panelRight);
+            this.Controls.Add(this.panelLeft);
+            this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.Name = "TestViewer_IEC2_47_12_4_4_102";
+            this.Size = new System.Drawing.Size(620, 258);
+            this.panelRight.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.panel3.ResumeLayout(false);
+            this.panel3.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.panelLeft.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Panel panelRight;
+        private System.Windows.Forms.CheckBox checkInputImpedance;
+        private System.Windows.Forms.Label labelSettingInputImpedance;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.RadioButton radioDCOffsetMinus300;
+        private System.Windows.Forms.RadioButton radioDCOffsetPlus300;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.RadioButton radioDCOffset0;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label labelSettingOutputLead;
+        private System.Windows.Forms.RadioButton radioOutputLeadRA;
+        private System.Windows.Forms.RadioButton radioOutputLeadLA;
+        private System.Windows.Forms.Label labelCriteriaText;
+        private System.Windows.Forms.Panel panelLeft;
+        private System.Windows.Forms.Label labelSetting;
+        private System.Windows.Forms.Label labelCriteria;
+        private System.Windows.Forms.Label labelPreparation;
+        private System.Windows.Forms.Label labelPreparationText;
+        private System.Windows.Forms.Panel panel2;
+    }
+}

@@ -1,0 +1,197 @@
+namespace BelsaVex
+{
+    partial class TestViewer_YY0885_51_5_8
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.panelRight = new System.Windows.Forms.Panel();
+            this.labelPreparationText = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.labelSettingOutputLead = new System.Windows.Forms.Label();
+            this.radioCheckLeadII = new System.Windows.Forms.RadioButton();
+            this.radioCheckLeadIII = new System.Windows.Forms.RadioButton();
+            this.labelCriteriaText = new System.Windows.Forms.Label();
+            this.panelLeft = new System.Windows.Forms.Panel();
+            this.labelPreparation = new System.Windows.Forms.Label();
+            this.labelSetting = new System.Windows.Forms.Label();
+            this.labelCriteria = new System.Windows.Forms.Label();
+            this.panelRight.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.panelLeft.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelRight
+            // 
+            this.panelRight.Controls.Add(this.labelPreparationText);
+            this.panelRight.Controls.Add(this.panel1);
+            this.panelRight.Controls.Add(this.labelCriteriaText);
+            this.panelRight.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelRight.Location = new System.Drawing.Point(115, 0);
+            this.panelRight.Name = "panelRight";
+            this.panelRight.Size = new System.Drawing.Size(588, 136);
+            this.panelRight.TabIndex = 14;
+            // 
+            // labelPreparationText
+            // 
+            this.labelPreparationText.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelPreparationText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPreparationText.Location = new System.Drawing.Point(3, 39);
+            this.labelPreparationText.Name = "labelPreparationText";
+            this.labelPreparationText.Size = new System.Drawing.Size(559, 25);
+            this.labelPreparationText.TabIndex = 7;
+            this.labelPreparationText.Text = "设置待测设备为10 mm/mV";
+            this.labelPreparationText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.labelSettingOutputLead);
+            this.panel1.Controls.Add(this.radioCheckLeadII);
+            this.panel1.Controls.Add(this.radioCheckLeadIII);
+            this.panel1.Location = new System.Drawing.Point(3, 77);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(269, 50);
+            this.panel1.TabIndex = 31;
+            // 
+            // labelSettingOutputLead
+            // 
+            this.labelSettingOutputLead.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelSettingOutputLead.Location = new System.Drawing.Point(0, 0);
+            this.labelSettingOutputLead.Name = "labelSettingOutputLead";
+            this.labelSettingOutputLead.Size = new System.Drawing.Size(160, 25);
+            this.labelSettingOutputLead.TabIndex = 6;
+            this.labelSettingOutputLead.Text = "输出导联电极: ";
+            this.labelSettingOutputLead.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // radioCheckLeadII
+            // 
+            this.radioCheckLeadII.AutoSize = true;
+            this.radioCheckLeadII.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.radioCheckLeadII.Location = new System.Drawing.Point(85, 25);
+            this.radioCheckLeadII.Name = "radioCheckLeadII";
+            this.radioCheckLeadII.Size = new System.Drawing.Size(58, 21);
+            this.radioCheckLeadII.TabIndex = 29;
+            this.radioCheckLeadII.TabStop = true;
+            this.radioCheckLeadII.Text = "LA (L)";
+            this.radioCheckLeadII.UseVisualStyleBackColor = true;
+            // 
+            // radioCheckLeadIII
+            // 
+            this.radioCheckLeadIII.AutoSize = true;
+            this.radioCheckLeadIII.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.radioCheckLeadIII.Location = new System.Drawing.Point(12, 25);
+            this.radioCheckLeadIII.Name = "radioCheckLeadIII";
+            this.radioCheckLeadIII.Size = new System.Drawing.Size(62, 21);
+            this.radioCheckLeadIII.TabIndex = 29;
+            this.radioCheckLeadIII.TabStop = true;
+            this.radioCheckLeadIII.Text = "RA (R)";
+            this.radioCheckLeadIII.UseVisualStyleBackColor = true;
+            // 
+            // labelCriteriaText
+            // 
+            this.labelCriteriaText.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelCriteriaText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelCriteriaText.Location = new System.Drawing.Point(3, 8);
+            this.labelCriteriaText.Name = "labelCriteriaText";
+            this.labelCriteriaText.Size = new System.Drawing.Size(559, 31);
+            this.labelCriteriaText.TabIndex = 21;
+            this.labelCriteriaText.Text = "设备任一通道都不应产生一个使其他任何通道出现等效于输入0.2 mV(峰-谷值)";
+            // 
+            // panelLeft
+            // 
+            this.panelLeft.Controls.Add(this.labelPreparation);
+            this.panelLeft.Controls.Add(this.labelSetting);
+            this.panelLeft.Controls.Add(this.labelCriteria);
+            this.panelLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panelLeft.Location = new System.Drawing.Point(0, 0);
+            this.panelLeft.Name = "panelLeft";
+            this.panelLeft.Size = new System.Drawing.Size(115, 136);
+            this.panelLeft.TabIndex = 15;
+            // 
+            // labelPreparation
+            // 
+            this.labelPreparation.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelPreparation.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPreparation.Location = new System.Drawing.Point(3, 39);
+            this.labelPreparation.Name = "labelPreparation";
+            this.labelPreparation.Size = new System.Drawing.Size(112, 25);
+            this.labelPreparation.TabIndex = 7;
+            this.labelPreparation.Text = "準备:";
+            this.labelPreparation.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // labelSetting
+            // 
+            this.labelSetting.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelSetting.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelSetting.Location = new System.Drawing.Point(3, 77);
+            this.labelSetting.Name = "labelSetting";
+            this.labelSetting.Size = new System.Drawing.Size(112, 25);
+            this.labelSetting.TabIndex = 6;
+            this.labelSetting.Text = "测试参数:";
+            this.labelSetting.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // labelCriteria
+            // 
+            this.labelCriteria.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelCriteria.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelCriteria.Location = new System.Drawing.Point(32, 8);
+            this.labelCriteria.Name = "labelCriteria";
+            this.labelCriteria.Size = new System.Drawing.Size(83, 25);
+            this.labelCriteria.TabIndex = 3;
+            this.labelCriteria.Text = "通过準则:";
+            this.labelCriteria.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            // 
+            // TestViewer_YY0885_51_5_8
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.panelRight);
+            this.Controls.Add(this.panelLeft);
+            this.Font = new System.Drawing.Font("Segoe UI", 9.75F);
+            this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.Name = "TestViewer_YY0885_51_5_8";
+            this.Size = new System.Drawing.Size(703, 136);
+            this.panelRight.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.panelLeft.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+        private System.Windows.Forms.Panel panelRight;
+        private System.Windows.Forms.Label labelPreparationText;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label labelSettingOutputLead;
+        private System.Windows.Forms.RadioButton radioCheckLeadIII;
+        private System.Windows.Forms.Label labelCriteriaText;
+        private System.Windows.Forms.Panel panelLeft;
+        private System.Windows.Forms.Label labelPreparation;
+        private System.Windows.Forms.Label labelSetting;
+        private System.Windows.Forms.Label labelCriteria;
+        private System.Windows.Forms.RadioButton radioCheckLeadII;
+    }
+}
