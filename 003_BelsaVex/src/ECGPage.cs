@@ -526,7 +526,7 @@ namespace BelsaVex
             // while the message is shown.
             threadWorking = null;
 
-            if (status != HRSStatus.Success)
+            if (status != HRSStatus.OK)
                 Program.ShowMessageBox(this, "Error: write waveform failed", null, MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
                 Program.ShowMessageBox(this, "Write waveform completed", null, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -861,9 +861,9 @@ namespace BelsaVex
             else
                 HRS300.DeviceSetDCOffset(0);
 
-            HRS300.DeviceEnableImpedance(checkImpedanceTest.Checked ? ECGImpedanceEnable.Enable : ECGImpedanceEnable.Disable);
-            HRS300.DeviceEnablePacing((_checkPacemaker.Checked || checkDCOffsetVariable.Checked) ? ECGPacingEnable.Enable : ECGPacingEnable.Disable);
-            HRS300.DeviceEnableRespiration(_checkRespiration.Checked ? RespirationMode.Enable : RespirationMode.Disable);
+            HRS300.DeviceEnableImpedance(checkImpedanceTest.Checked ? ECGImpedanceEnable.On : ECGImpedanceEnable.Off);
+            HRS300.DeviceEnablePacing((_checkPacemaker.Checked || checkDCOffsetVariable.Checked) ? ECGPacingEnable.On : ECGPacingEnable.Off);
+            HRS300.DeviceEnableRespiration(_checkRespiration.Checked ? RespirationMode.Resistance : RespirationMode.Off);
         }
 
         public void onDisconnected()
@@ -1016,7 +1016,7 @@ namespace BelsaVex
             if (ssForm.ShowDialog() != DialogResult.OK)
                 return;
 
-            if (ssForm.Selection == SettingSelect.DeviceMemory)
+            if (ssForm.Selection == SettingSaveForm.SettingSelect.Standalone)
             {
                 // Output is stopped before the device memory is written.
                 if (DeviceIsOutputting)
@@ -1033,7 +1033,7 @@ namespace BelsaVex
                 });
                 threadWorking.Start();
             }
-            else if (ssForm.Selection == SettingSelect.LocalMachine)
+            else if (ssForm.Selection == SettingSaveForm.SettingSelect.LocalMachine)
             {
                 ECGSignalSetting.Save(ssForm.FilePath, ecgWaveform);
             }
@@ -1055,7 +1055,7 @@ namespace BelsaVex
             if (DeviceIsOutputting)
                 NotifyAllPagesToStopOutputting(this);
 
-            if (ssForm.Selection == SettingSelect.DeviceMemory)
+            if (ssForm.Selection == SettingSaveForm.SettingSelect.Standalone)
             {
                 HRSStatus status = HRS300.ReadECGModeFromStandaloneMode((int)ssForm.StandaloneMode, ref ecgWaveform);
 
@@ -1064,7 +1064,7 @@ namespace BelsaVex
                     MessageBox.Show("Error: not ECG-mode waveform");
                     return;
                 }
-                if (status != HRSStatus.Success)
+                if (status != HRSStatus.OK)
                 {
                     MessageBox.Show("Error: read waveform failed");
                     return;

@@ -294,4 +294,33 @@ namespace BelsaVex
         Unit10 = 1,
         Unit20 = 2,
     }
+
+    public enum DeviceStatus
+    {
+        Unsupport = 0,
+    }
+
+    public enum ECGSignal
+    {
+        SINE = 0,
+    }
+
+    public enum EWaveformType
+    {
+        ECGWAVE_NSR = 0,
+        ECGWAVE_RECTANATE = 1,
+        ECGWAVE_SQUARE = 2,
+        ECGWAVE_TRIANGLE = 3,
+    }
+
+    public enum Enum_HeartDataGenerateFunc
+    {
+        Func_SineWithBaseline = 0,
+        Func_StepPulse = 1,
+    }
+
+    public enum PPGWaveType
+    {
+        PPGWave = 0,
+    }
 }

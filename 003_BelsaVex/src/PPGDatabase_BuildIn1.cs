@@ -48,7 +48,7 @@ namespace BelsaVex
                     new DatabaseRecordDetail(Gender.Male, 65, Disease.VPC),
                     new DatabaseRecordDetail(Gender.Male, 86, Disease.VPC),
                     new DatabaseRecordDetail(Gender.Male, 46, Disease.VPC),
-                    new DatabaseRecordDetail(Gender.Male, 63, Disease.NSR),
+                    new DatabaseRecordDetail(Gender.Male, 63, Disease.Normal),
                     new DatabaseRecordDetail(Gender.Female, 83, Disease.FirstAVBlock),
                     new DatabaseRecordDetail(Gender.Male, 63, Disease.APC),
                     new DatabaseRecordDetail(Gender.Male, 82, Disease.VPC),

@@ -271,7 +271,7 @@ namespace BelsaVex
         private void onChannel1NoiseFrequencySelectedIndexChanged(object sender, EventArgs e)
         {
             // Amplitude has no effect while noise is off.
-            numNoiseAmplitude.Enabled = comboNoiseFrequency.SelectedIndex != (int)PPGNoiseFrequency.NF_OFF;
+            numNoiseAmplitude.Enabled = comboNoiseFrequency.SelectedIndex != (int)PPGNoiseFrequency.Off;
         }
 
         private void onChannel1NoiseAmplitudeValueChanged(object sender, EventArgs e)

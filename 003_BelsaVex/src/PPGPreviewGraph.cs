@@ -121,7 +121,7 @@ namespace BelsaVex
 
             // Labels and drag cursors only make sense for the pulse shape. Other waveform types
             // show the curve only.
-            if(!this.drawLabel || this.waveform.WaveformType != (int)PPGWaveformType.Pulse)
+            if(!this.drawLabel || this.waveform.WaveformType != (int)PPGWaveformType.PPG)
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace BelsaVex
 
             int maxLength = this.waveform.TimePeriod + extLength * 2;
             xaxis.Scale.Max = maxLength;
-            if(this.waveform.WaveformType == (int)PPGWaveformType.Pulse)
+            if(this.waveform.WaveformType == (int)PPGWaveformType.PPG)
             {
                 yaxis.Scale.Max = PPGDeviceLimits.Limits.PPGMaxAC + 1;
             }
@@ -193,12 +193,12 @@ namespace BelsaVex
                 this.GraphPane.CurveList[0].AddPoint(i + extLength, vol);
             }
 
-            if(this.waveform.WaveformType != (int)PPGWaveformType.Pulse)
+            if(this.waveform.WaveformType != (int)PPGWaveformType.PPG)
             {
                 // Setting Items to null disables the mouse handlers and the cursor drawing.
                 this.Items = null;
             }
-            else if(this.drawLabel && this.waveform.WaveformType == (int)PPGWaveformType.Pulse && !this.Draging)
+            else if(this.drawLabel && this.waveform.WaveformType == (int)PPGWaveformType.PPG && !this.Draging)
             {
                 ArrayList items = new ArrayList();
                 // A point is draggable only if its index falls inside the plotted curve. Points

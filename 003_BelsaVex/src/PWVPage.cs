@@ -351,7 +351,7 @@ namespace BelsaVex {
 			ecgWaveform = ewf;
 			ppgWaveform = pwf;
 
-			_checkRespiration.Checked = (ecgWaveform.RespirationMode != (byte)RespirationMode.None);
+			_checkRespiration.Checked = (ecgWaveform.RespirationMode != (byte)RespirationMode.Off);
 
 			numTimeDiffP.ValueChanged += onTimeDiffPValueChanged;
 			numTimeDiffF.ValueChanged += onTimeDiffFValueChanged;
@@ -622,7 +622,7 @@ namespace BelsaVex {
 
 			MainForm.Instance.EnableBusyStatus(false);
 			threadWorking = null;
-			if (status != HRSStatus.Ok)
+			if (status != HRSStatus.OK)
 				Program.ShowMessageBox(this, "Error: write waveform failed", null, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			else
 				Program.ShowMessageBox(this, "Write waveform completed", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1395,7 +1395,7 @@ namespace BelsaVex {
 			int timeDiff;
 			ecgOutputWaveform = ecgWaveform;
 			ppgOutputWaveform = ppgWaveform;
-			if (form.Selection == SettingSelect.StandaloneMode) {
+			if (form.Selection == SettingSaveForm.SettingSelect.Standalone) {
 				if (DeviceIsOutputting)
 					NotifyAllPagesToStopOutputting(this);
 				{
@@ -1407,7 +1407,7 @@ namespace BelsaVex {
 					);
 					threadWorking.Start();
 				}
-			} else if (form.Selection == SettingSelect.LocalMachine) {
+			} else if (form.Selection == SettingSaveForm.SettingSelect.LocalMachine) {
 				PWVSetting.Save(form.FilePath, ecgOutputWaveform, ppgOutputWaveform, (int)numTimeDiffP.Value);
 			} else if (AssistantLicence.SupportWaveformRawData) {
 				if (UtilConfig.PPGChannel2Supported || UtilConfig.PPGChannel3Supported)
@@ -1451,7 +1451,7 @@ namespace BelsaVex {
 			PPG_WAVEFORM[] ppgWaveform = {
 				UtilConfig.GetPPGChannel1WaveformDefault(), UtilConfig.GetPPGChannel2WaveformDefault(), UtilConfig.GetPPGChannel3WaveformDefault(),
 			};
-			if (form.Selection == SettingSelect.StandaloneMode) {
+			if (form.Selection == SettingSaveForm.SettingSelect.Standalone) {
 				int mode = (int)form.StandaloneMode;
 				HRSStatus status;
 				if (UtilConfig.PPGChannel3Supported) {
@@ -1465,7 +1465,7 @@ namespace BelsaVex {
 				if (status == HRSStatus.InvalidModeType) {
 					MessageBox.Show("Error: not PWTT-mode waveform");
 					return;
-				} else if (status != HRSStatus.Ok) {
+				} else if (status != HRSStatus.OK) {
 					MessageBox.Show("Error: read waveform failed");
 					return;
 				}
@@ -1543,7 +1543,7 @@ namespace BelsaVex {
 
 				// Only PPG channel 1's respiration mode decides play-raw output. That path needs
 				// sampling stopped on all pages.
-				OutputByPlayRawData = (ppgWaveform[0].RespirationMode != (byte)RespirationMode.None);
+				OutputByPlayRawData = (ppgWaveform[0].RespirationMode != (byte)RespirationMode.Off);
 				if (OutputByPlayRawData)
 					NotifyAllPagesToStopSampling();
 
@@ -1965,7 +1965,7 @@ namespace BelsaVex {
 			for (int i = 0; i < 3; ++i) {
 				ppgWaveform[i] = ppgRespirationBackup[i] = form.ppgWaveform[i];
 			}
-			_checkRespiration.Checked = (ppgWaveform[0].RespirationMode != (byte)RespirationMode.None);
+			_checkRespiration.Checked = (ppgWaveform[0].RespirationMode != (byte)RespirationMode.Off);
 		}
 
 		/// <summary>
@@ -1981,9 +1981,9 @@ namespace BelsaVex {
 					UtilConfig.CopyRespiration(ref ppgWaveform[i], ref ppgRespirationBackup[i]);
 
 				// clear
-				ecgWaveform.RespirationMode = (byte)RespirationMode.None;
+				ecgWaveform.RespirationMode = (byte)RespirationMode.Off;
 				for (int i = 0; i < ppgWaveform.Length; ++i)
-					ppgWaveform[i].RespirationMode = (byte)RespirationMode.None;
+					ppgWaveform[i].RespirationMode = (byte)RespirationMode.Off;
 			} else {
 				// restore
 				UtilConfig.CopyRespiration(ref ecgRespirationBackup, ref ecgWaveform);
@@ -1992,11 +1992,11 @@ namespace BelsaVex {
 
 				// A backup with no respiration falls back to Baseline_Only, so checking the box
 				// always turns respiration on.
-				if (ecgWaveform.RespirationMode == (byte)RespirationMode.None)
-					ecgWaveform.RespirationMode = (byte)RespirationMode.Baseline_Only;
+				if (ecgWaveform.RespirationMode == (byte)RespirationMode.Off)
+					ecgWaveform.RespirationMode = (byte)RespirationMode.BaselineModulation;
 				for (int i = 0; i < ppgWaveform.Length; ++i)
-					if (ppgWaveform[i].RespirationMode == (byte)RespirationMode.None)
-						ppgWaveform[i].RespirationMode = (byte)RespirationMode.Baseline_Only;
+					if (ppgWaveform[i].RespirationMode == (byte)RespirationMode.Off)
+						ppgWaveform[i].RespirationMode = (byte)RespirationMode.BaselineModulation;
 			}
 		}
 		#endregion

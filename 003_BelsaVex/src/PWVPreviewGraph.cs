@@ -203,7 +203,7 @@ namespace BelsaVex
                 }
             }
 
-            if (this.ppgWaveform.WaveformType == (int)PPGWaveformType.Pulse)
+            if (this.ppgWaveform.WaveformType == (int)PPGWaveformType.PPG)
             {
                 // The shift rotates the pulse data so that TimeSP lands diffPeak after the heart
                 // peak. Adding ppgLength before each modulo keeps the result non-negative. For
@@ -266,7 +266,7 @@ namespace BelsaVex
                 // The pulse is scaled so VolSP maps to 10. Non-pulse shapes are halved to fit the
                 // same band.
                 vol = ppgData[(i + ppgLength + shift) % ppgLength] / 1000.0 * 10.0 / this.ppgWaveform.VolSP;
-                if (this.ppgWaveform.WaveformType != (int)PPGWaveformType.Pulse)
+                if (this.ppgWaveform.WaveformType != (int)PPGWaveformType.PPG)
                 {
                     vol = vol / 2.0;
                 }

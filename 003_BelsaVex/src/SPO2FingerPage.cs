@@ -10,6 +10,8 @@ namespace BelsaVex
 {
 	public class SPO2FingerPage : ImplPageUserControl, IPageUserControl
 	{
+		public static ArrayList LoadSPO2Table(string file, bool prompt) { throw new NotImplementedException(); }
+
 		private Thread threadWorking;
         private StartOutputCallback startOutputCB;
         private StopOutputCallback stopOutputCB;
@@ -436,7 +438,7 @@ namespace BelsaVex
         StandaloneModeHandler.Instance.Update((Mode) mode);
         MainForm.Instance.EnableBusyStatus(false);
         this.threadWorking = (Thread) null;
-        if (hrsStatus != HRSStatus.STATUS_OK)
+        if (hrsStatus != HRSStatus.OK)
           Program.ShowMessageBox((IWin32Window) this, "Error: write waveform failed", (string) null, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         else
           Program.ShowMessageBox((IWin32Window) this, "Write waveform completed", (string) null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -752,7 +754,7 @@ namespace BelsaVex
           }
           else
           {
-            tableRCurve = SPO2Page.LoadSPO2Table(file, true);
+            tableRCurve = SPO2FingerPage.LoadSPO2Table(file, true);
             if (tableRCurve == null || tableRCurve.Count < 2)
               return;
             regression = new PolynomialRegression();

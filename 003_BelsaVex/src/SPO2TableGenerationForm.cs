@@ -9,6 +9,7 @@ using System.Diagnostics;
 
 using Newtonsoft.Json;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace BelsaVex
 {
@@ -186,7 +187,7 @@ namespace BelsaVex
         {
             this.dataGridSPO2.Rows.Clear();
 
-            ArrayList arrs = SPO2Page.LoadSPO2Table(this.TableFilePath, false);
+            ArrayList arrs = SPO2FingerPage.LoadSPO2Table(this.TableFilePath, false);
             if (arrs == null)
                 return 0;
 

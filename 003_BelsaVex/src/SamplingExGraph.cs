@@ -24,8 +24,8 @@ namespace BelsaVex {
         private double timeMax = 100d;
         private string channelText = "";
 
-        private double[] samplingTime = new double[(int)PPGSampling.Number];
-        private int[] maxPeak = new int[(int)PPGSampling.Number];
+        private double[] samplingTime = new double[(int)PPGSampling.Max];
+        private int[] maxPeak = new int[(int)PPGSampling.Max];
 
         /// <summary>
         /// 掃描線
@@ -56,7 +56,7 @@ namespace BelsaVex {
             graph.AddCurve("", new PointPairList(), Color.Red, SymbolType.None);
             graph.AddCurve("", new PointPairList(), Color.Red, SymbolType.None);
             graph.AddCurve("", new PointPairList(), Color.Blue, SymbolType.None);
-            for(int i = 0; i < (int)PPGSampling.Number; i++) {
+            for(int i = 0; i < (int)PPGSampling.Max; i++) {
                 (graph.CurveList[i] as LineItem).Line.IsSmooth = true;
                 (graph.CurveList[i] as LineItem).Line.SmoothTension = UtilConfig.GraphSmoothLevel;
             }
@@ -125,8 +125,8 @@ namespace BelsaVex {
         public void ResetGraph() {
             // Only the clocks and curves are reset here. Peaks are kept until ResetMaxPeak is
             // called.
-            samplingTime = new double[(int)PPGSampling.Number];
-            for(int i = 0; i < (int)PPGSampling.Number; i++) {
+            samplingTime = new double[(int)PPGSampling.Max];
+            for(int i = 0; i < (int)PPGSampling.Max; i++) {
                 this.GraphPane.CurveList[i].Clear();
             }
             this.Invalidate();
@@ -184,7 +184,7 @@ namespace BelsaVex {
         /// 重置取樣最大值
         /// </summary>
         public void ResetMaxPeak() {
-            maxPeak = new int[(int)PPGSampling.Number];
+            maxPeak = new int[(int)PPGSampling.Max];
         }
 
         #region Property

@@ -137,7 +137,7 @@ namespace BelsaVex
 
             if (splitter)
             {
-                if (channel == PPGSampling.Channel1 || channel == PPGSampling.Channel1Switch)
+                if (channel == PPGSampling.Channel1PD || channel == PPGSampling.Channel1Switch)
                 {
                     // In split mode, channel 1 is lifted by 1150 into the upper band above the
                     // divider at 1100; with the Y range -50 to 2250, a raw value of 0 is drawn at

@@ -356,19 +356,19 @@ namespace BelsaVex
                 // UpdateChannel holds at most two entries.
                 if (CheckChannelSupported(SamplingChannel1PDBit))
                 {
-                    updateList.Add((int)PPGSampling.Sampling1);
+                    updateList.Add((int)PPGSampling.Channel1PD);
                 }
                 else if (CheckChannelSupported(SamplingChannel1SwitchBit))
                 {
-                    updateList.Add((int)PPGSampling.Switch1);
+                    updateList.Add((int)PPGSampling.Channel1Switch);
                 }
                 if (CheckChannelSupported(SamplingChannel2PDBit))
                 {
-                    updateList.Add((int)PPGSampling.Sampling2);
+                    updateList.Add((int)PPGSampling.Channel2PD);
                 }
                 else if (CheckChannelSupported(SamplingChannel2SwitchBit))
                 {
-                    updateList.Add((int)PPGSampling.Switch2);
+                    updateList.Add((int)PPGSampling.Channel2Switch);
                 }
                 UpdateChannel = (int[])updateList.ToArray(typeof(int));
                 ResetFreezeStatus();

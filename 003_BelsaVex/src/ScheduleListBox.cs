@@ -663,7 +663,7 @@ namespace BelsaVex
 		{
 			int duration = (sender as ScheduleListItem).Duration;
 			// Holding either Shift key copies the edited duration to every item.
-			if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.LeftShift) || System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.RightShift))
+			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
 			{
 				for (int i = 0; i < this.Controls.Count; i++)
 				{

@@ -1,4 +1,3 @@
-using CommandLine;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -582,5 +581,33 @@ namespace BelsaVex
         {
             Utils.UpdateCtrlLanguage(ctrl, "PWVEditPanel.");
         }
+    }
+
+    public abstract class ScheduleListItem : System.Windows.Forms.UserControl
+    {
+        public PlayCompletedHandler PlayCompleted;
+        public event EventHandler DurationChanged;
+        public event EventHandler Remove;
+        public event EventHandler Selected;
+        protected System.Threading.ManualResetEvent stopEvent;
+        public int Duration { get; set; }
+        public string FilePath { get; set; }
+        public bool IsPlayInfinite { get; }
+        public string ScheduleName { get; set; }
+        public Control SettingControl { get; set; }
+        public Mode StandaloneMode { get; set; }
+        public void InitPlay() { }
+        public void Play() { }
+        public void Reset() { }
+        public void SetEnable(bool enable) { }
+        public void Stop() { }
+        protected void RemoveSelf() { }
+        public virtual void AddAutoTestItem() { }
+        public virtual Control DisposableSettingControl() { throw new NotImplementedException(); }
+        public virtual void OnConnected() { }
+        public virtual void OnStandaloneModeSettingChanged() { }
+        protected virtual bool PlayProc() { throw new NotImplementedException(); }
+        public virtual void UpdateLanguage(Control ctrl) { }
+        public delegate void PlayCompletedHandler(bool arg0);
     }
 }

@@ -132,4 +132,44 @@ namespace BelsaVex
         public int TestTime;
         public int MinPassCount;
     }
+
+    public struct ECG_WAVEFORM
+    {
+        public int WaveformType;
+        public double Frequency;
+        public int TimePeriod;
+        public double Amplitude;
+        public int DCOffset;
+        public int DCOffsetVariable;
+        public int Electrode;
+        public int Impedance;
+        public double NoiseAmplitude;
+        public int NoiseFrequency;
+        public int PRInterval;
+        public int QRSDuration;
+        public int QTInterval;
+        public int TDuration;
+        public double PWave;
+        public double TWave;
+        public double STSegment;
+        public int PulseWidth;
+        public int PacingEnabled;
+        public double PacingAmplitude;
+        public double PacingDuration;
+        public int PacingRate;
+        public int RespirationMode;
+        public int RespirationAmplitude;
+        public int RespirationFrequency;
+        public int RespirationBaseline;
+        public int RespirationRatio;
+        public int RespirationApneaDuration;
+        public int RespirationApneaCycle;
+    }
+
+    public struct MODEL_INFO
+    {
+        public char[] ProductName;
+        public int LEDType1;
+        public int LEDType2;
+    }
 }

@@ -1,5 +1,3 @@
-using CommandLine.Buttons;
-using MultiRangeTrackbar;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;

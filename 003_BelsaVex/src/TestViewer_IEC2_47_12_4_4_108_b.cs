@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using BelsaVex.IO;
 
 namespace BelsaVex
 {

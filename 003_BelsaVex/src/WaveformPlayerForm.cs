@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using BelsaVex.Properties;
-using MultiRangeTrackbar;
 using Newtonsoft.Json;
 using FormControlEx;
 using System.Collections;

@@ -12,4 +12,16 @@ namespace Win32Ex
     }
 
     public delegate bool EnumWindowsProc(IntPtr hWnd, IntPtr lParam);
+
+    public static class WindowAPI
+    {
+        public static IntPtr GetDC(IntPtr hWnd) { throw new NotImplementedException(); }
+        public static int ReleaseDC(IntPtr hWnd, IntPtr hDC) { throw new NotImplementedException(); }
+        public static bool BitBlt(IntPtr hdc, int x, int y, int cx, int cy, IntPtr hdcSrc, int x1, int y1, TernaryRasterOperations rop) { throw new NotImplementedException(); }
+    }
+
+    public enum TernaryRasterOperations : uint
+    {
+        SRCCOPY = 13369376,
+    }
 }

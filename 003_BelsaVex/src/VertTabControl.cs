@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace BelsaVex
+{
+    public partial class VertTabControl : System.Windows.Forms.TabControl
+    {
+    }
+}
