@@ -10,6 +10,15 @@ namespace BelsaVex
 {
     public static class HRS300
     {
+        // Connection and device information, used by MainForm (no other caller).
+        public static bool Init(ConnectedCallback cb) { throw new NotImplementedException(); }
+        public static void Free() { }
+        public static HRSStatus ReadHWInformation(ref HW_INFORMATION mainInfo, ref HW_INFORMATION ppgInfo) { throw new NotImplementedException(); }
+        public static HRSStatus ReadDeviceFeature(ref DEVICE_FEATURE feature) { throw new NotImplementedException(); }
+        public static HRSStatus ReadModelInfo(ref MODEL_INFO mainModel, ref MODEL_INFO ppgModel) { throw new NotImplementedException(); }
+        public static string ReadHardwareID() { throw new NotImplementedException(); }
+        public static HRSStatus ReadLicenseKey(byte[] key, int length, int offset) { throw new NotImplementedException(); }
+        public static HRSStatus WriteLicenseKey(byte[] key, int length, int offset) { throw new NotImplementedException(); }
         public static void AutoTestAddItem(int duration, IntPtr ecg, IntPtr ppg1, IntPtr ppg2, IntPtr ppg3) { }
         public static void AutoTestAddItemECGAndPPGEx(int duration, int timeDiff, IntPtr ecg, IntPtr ppg1, IntPtr ppg2, IntPtr ppg3) { }
         public static void AutoTestAddItemPlayRaw(int duration, string filePath) { }
