@@ -19,6 +19,8 @@ namespace BelsaVex
         public static string ReadHardwareID() { throw new NotImplementedException(); }
         public static HRSStatus ReadLicenseKey(byte[] key, int length, int offset) { throw new NotImplementedException(); }
         public static HRSStatus WriteLicenseKey(byte[] key, int length, int offset) { throw new NotImplementedException(); }
+        public static bool FPGAEnableSampling(FPGASamplingCallback cb) { throw new NotImplementedException(); }
+        public static void FPGADisableSampling() { }
         public static void AutoTestAddItem(int duration, IntPtr ecg, IntPtr ppg1, IntPtr ppg2, IntPtr ppg3) { }
         public static void AutoTestAddItemECGAndPPGEx(int duration, int timeDiff, IntPtr ecg, IntPtr ppg1, IntPtr ppg2, IntPtr ppg3) { }
         public static void AutoTestAddItemPlayRaw(int duration, string filePath) { }
