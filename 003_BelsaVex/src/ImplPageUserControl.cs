@@ -1,19 +1,41 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace BelsaVex
 {
-    public partial class ImplPageUserControl : System.Windows.Forms.UserControl
+    /// <summary>
+    /// Base of the pages. Each page sits in a TabPage of the ITabCtrl tab control, which hands
+    /// these requests on to every page.
+    /// </summary>
+    public partial class ImplPageUserControl : UserControl
     {
-        protected void NotifyAllPagesToStopAll() { }
-        protected void NotifyAllPagesToStopOutputting(IPageUserControl page) { }
-        protected void NotifyAllPagesToStopPlaying() { }
-        protected void NotifyAllPagesToStopSampling() { }
-        protected void NotifyOutputStatusChanged() { }
+        private ITabCtrl TabCtrl
+        {
+            get { return Parent == null ? null : Parent.Parent as ITabCtrl; }
+        }
+
+        protected void NotifyAllPagesToStopAll()
+        {
+            TabCtrl?.StopAll();
+        }
+
+        protected void NotifyAllPagesToStopOutputting(IPageUserControl page)
+        {
+            TabCtrl?.StopOutputting(page);
+        }
+
+        protected void NotifyAllPagesToStopPlaying()
+        {
+            TabCtrl?.StopPlayRawData();
+        }
+
+        protected void NotifyAllPagesToStopSampling()
+        {
+            TabCtrl?.StopSampling();
+        }
+
+        protected void NotifyOutputStatusChanged()
+        {
+            TabCtrl?.onOutputStatusChanged();
+        }
     }
 }
