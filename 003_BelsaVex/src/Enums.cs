@@ -321,6 +321,6 @@ namespace BelsaVex
 
     public enum PPGWaveType
     {
-        PPGWave = 0,
+        PPGWave = 3,
     }
 }

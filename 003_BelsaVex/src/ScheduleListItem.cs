@@ -583,31 +583,250 @@ namespace BelsaVex
         }
     }
 
+    /// <summary>
+    /// One row of ScheduleListBox: name, duration in seconds and a remove button. While the
+    /// device's auto-test queue outputs the entry, Play waits on stopEvent, which Stop sets.
+    /// </summary>
     public abstract class ScheduleListItem : System.Windows.Forms.UserControl
     {
+        public delegate void PlayCompletedHandler(bool result);
+
         public PlayCompletedHandler PlayCompleted;
         public event EventHandler DurationChanged;
         public event EventHandler Remove;
         public event EventHandler Selected;
-        protected System.Threading.ManualResetEvent stopEvent;
-        public int Duration { get; set; }
+        protected System.Threading.ManualResetEvent stopEvent = new System.Threading.ManualResetEvent(false);
+        private int duration = 10;
+        private string scheduleName;
+
+        protected ScheduleListItem()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Seconds; kept in a field so the device's callback thread can read it.
+        /// </summary>
+        public int Duration
+        {
+            get { return duration; }
+            set { duration = value; numDuration.Value = value; }
+        }
+
+        /// <summary>
+        /// Null for a standalone-mode entry.
+        /// </summary>
         public string FilePath { get; set; }
-        public bool IsPlayInfinite { get; }
-        public string ScheduleName { get; set; }
+
+        public bool IsPlayInfinite
+        {
+            get { return Duration <= 0; }
+        }
+
+        public string ScheduleName
+        {
+            get { return scheduleName; }
+            set { scheduleName = value; labelName.Text = value; }
+        }
+
         public Control SettingControl { get; set; }
+
         public Mode StandaloneMode { get; set; }
-        public void InitPlay() { }
-        public void Play() { }
-        public void Reset() { }
-        public void SetEnable(bool enable) { }
-        public void Stop() { }
-        protected void RemoveSelf() { }
-        public virtual void AddAutoTestItem() { }
-        public virtual Control DisposableSettingControl() { throw new NotImplementedException(); }
-        public virtual void OnConnected() { }
-        public virtual void OnStandaloneModeSettingChanged() { }
-        protected virtual bool PlayProc() { throw new NotImplementedException(); }
-        public virtual void UpdateLanguage(Control ctrl) { }
-        public delegate void PlayCompletedHandler(bool arg0);
+
+        /// <summary>
+        /// Called once the entry is queued: clears the stop signal and locks duration and remove
+        /// until Reset.
+        /// </summary>
+        public void InitPlay()
+        {
+            stopEvent.Reset();
+            numDuration.Enabled = btnRemove.Enabled = false;
+        }
+
+        /// <summary>
+        /// Returns at once; PlayCompleted(true) follows on a worker thread when Stop is called.
+        /// </summary>
+        public void Play()
+        {
+            SetEnable(true);
+            stopEvent.Reset();
+            new System.Threading.Thread(() =>
+            {
+                stopEvent.WaitOne();
+                if (PlayCompleted != null)
+                {
+                    PlayCompleted(true);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Reset()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(Reset));
+                return;
+            }
+            SetEnable(true);
+            BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            numDuration.Enabled = btnRemove.Enabled = true;
+        }
+
+        /// <summary>
+        /// A disabled entry (already played) is drawn in the inactive colour.
+        /// </summary>
+        public void SetEnable(bool enable)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<bool>(SetEnable), enable);
+                return;
+            }
+            Enabled = enable;
+            if (!enable)
+            {
+                BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            }
+        }
+
+        public void Stop()
+        {
+            stopEvent.Set();
+        }
+
+        /// <summary>
+        /// Deferred through the message queue, so the list's loop over its items is not changed
+        /// under it.
+        /// </summary>
+        protected void RemoveSelf()
+        {
+            BeginInvoke(new EventHandler(onRemoveClick), this, EventArgs.Empty);
+        }
+
+        public abstract void AddAutoTestItem();
+
+        public abstract Control DisposableSettingControl();
+
+        public virtual void OnConnected()
+        {
+            IScheduleEditPage page = SettingControl as IScheduleEditPage;
+            if (page != null)
+            {
+                page.onConnected();
+            }
+        }
+
+        public virtual void OnStandaloneModeSettingChanged()
+        {
+        }
+
+        /// <summary>
+        /// Plays the entry directly on the device and waits out its duration; the list runs
+        /// entries through the auto-test queue instead.
+        /// </summary>
+        protected abstract bool PlayProc();
+
+        public abstract void UpdateLanguage(Control ctrl);
+
+        private void onSelect(object sender, EventArgs e)
+        {
+            if (Selected != null)
+            {
+                Selected(this, e);
+            }
+        }
+
+        private void onRemoveClick(object sender, EventArgs e)
+        {
+            if (Remove != null)
+            {
+                Remove(this, e);
+            }
+        }
+
+        private void onDurationValueChanged(object sender, EventArgs e)
+        {
+            duration = (int)numDuration.Value;
+            if (DurationChanged != null)
+            {
+                DurationChanged(this, e);
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.labelName = new System.Windows.Forms.Label();
+            this.numDuration = new System.Windows.Forms.NumericUpDown();
+            this.labelSecond = new System.Windows.Forms.Label();
+            this.btnRemove = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.numDuration)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // labelName
+            // 
+            this.labelName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelName.AutoEllipsis = true;
+            this.labelName.Location = new System.Drawing.Point(4, 11);
+            this.labelName.Name = "labelName";
+            this.labelName.Size = new System.Drawing.Size(136, 18);
+            this.labelName.TabIndex = 0;
+            this.labelName.MouseDown += new System.Windows.Forms.MouseEventHandler(this.onSelect);
+            // 
+            // numDuration
+            // 
+            this.numDuration.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.numDuration.Location = new System.Drawing.Point(144, 8);
+            this.numDuration.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
+            this.numDuration.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numDuration.Name = "numDuration";
+            this.numDuration.Size = new System.Drawing.Size(60, 23);
+            this.numDuration.TabIndex = 1;
+            this.numDuration.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numDuration.Value = new decimal(new int[] { 10, 0, 0, 0 });
+            this.numDuration.ValueChanged += new System.EventHandler(this.onDurationValueChanged);
+            this.numDuration.Enter += new System.EventHandler(this.onSelect);
+            // 
+            // labelSecond
+            // 
+            this.labelSecond.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelSecond.AutoSize = true;
+            this.labelSecond.Location = new System.Drawing.Point(205, 11);
+            this.labelSecond.Name = "labelSecond";
+            this.labelSecond.Size = new System.Drawing.Size(12, 15);
+            this.labelSecond.TabIndex = 2;
+            this.labelSecond.Text = "s";
+            this.labelSecond.MouseDown += new System.Windows.Forms.MouseEventHandler(this.onSelect);
+            // 
+            // btnRemove
+            // 
+            this.btnRemove.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnRemove.Location = new System.Drawing.Point(220, 8);
+            this.btnRemove.Name = "btnRemove";
+            this.btnRemove.Size = new System.Drawing.Size(24, 23);
+            this.btnRemove.TabIndex = 3;
+            this.btnRemove.Text = "X";
+            this.btnRemove.UseVisualStyleBackColor = true;
+            this.btnRemove.Click += new System.EventHandler(this.onRemoveClick);
+            // 
+            // ScheduleListItem
+            // 
+            this.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.Controls.Add(this.btnRemove);
+            this.Controls.Add(this.labelSecond);
+            this.Controls.Add(this.numDuration);
+            this.Controls.Add(this.labelName);
+            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Name = "ScheduleListItem";
+            this.Size = new System.Drawing.Size(250, 40);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.onSelect);
+            ((System.ComponentModel.ISupportInitialize)(this.numDuration)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label labelName;
+        private System.Windows.Forms.NumericUpDown numDuration;
+        private System.Windows.Forms.Label labelSecond;
+        private System.Windows.Forms.Button btnRemove;
     }
 }
