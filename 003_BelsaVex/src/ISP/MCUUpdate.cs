@@ -1,15 +1,13 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.Threading;
-using System.Windows.Forms;
-
 namespace ISP
 {
-    public static class MCUUpdate
+    /// <summary>
+    /// Updates the PPG module's MCU from a BIN file; the flow is FPGAUpdate's.
+    /// </summary>
+    class MCUUpdate
     {
-        public static void Update(string filePath) { }
+        public static void Update(string filePath)
+        {
+            FPGAUpdate.Update(filePath, "MCU");
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace Win32Ex
 {
@@ -15,13 +16,19 @@ namespace Win32Ex
 
     public static class WindowAPI
     {
-        public static IntPtr GetDC(IntPtr hWnd) { throw new NotImplementedException(); }
-        public static int ReleaseDC(IntPtr hWnd, IntPtr hDC) { throw new NotImplementedException(); }
-        public static bool BitBlt(IntPtr hdc, int x, int y, int cx, int cy, IntPtr hdcSrc, int x1, int y1, TernaryRasterOperations rop) { throw new NotImplementedException(); }
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetDC(IntPtr hWnd);
+
+        [DllImport("user32.dll")]
+        public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        public static extern bool BitBlt(IntPtr hdc, int x, int y, int cx, int cy, IntPtr hdcSrc, int x1, int y1, TernaryRasterOperations rop);
     }
 
     public enum TernaryRasterOperations : uint
     {
-        SRCCOPY = 13369376,
+        SRCCOPY = 0x00CC0020,
     }
 }
