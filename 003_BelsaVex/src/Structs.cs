@@ -166,9 +166,14 @@ namespace BelsaVex
         public int RespirationApneaCycle;
     }
 
+    /// <summary>
+    /// ProductName holds exactly two letters ("HR" for the HRS300). LEDType1 and LEDType2 take
+    /// LEDType values, 3 (None) meaning that LED is absent.
+    /// </summary>
     public struct MODEL_INFO
     {
-        public char[] ProductName;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)] public char[] ProductName;
+        public int SerialNumber;
         public int LEDType1;
         public int LEDType2;
     }
