@@ -293,6 +293,15 @@ namespace BelsaVex
         public static bool PlayPPGEx(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null) { return OutputPPGEx(ref w1, ref w2, cb1, cb2); }
         public static bool PlayPPG3(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, ref PPG_WAVEFORM w3, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null, OutputSignalCallback cb3 = null) { return OutputPPG3(ref w1, ref w2, ref w3, cb1, cb2, cb3); }
 
+        // Raw-data play (waveform players): each channel's AC and DC (mV at its SampleRate) sent in µV until the
+        // longest channel ends, then the end marker; a shorter channel holds its last sample.
+        public static bool PlayRawData(PLAY_RAW_DATA[] channels)
+        {
+            if (channels.Length == 0 || channels.Any(c => c.Size <= 0 || c.SampleRate <= 0))
+                return false;
+            return Start(false, false, new Item { Feeds = channels.Select(RawFeed).ToArray(), Ms = channels.Max(c => c.Size * 1000.0 / c.SampleRate) });
+        }
+
         // Standalone modes: three slots (mode 1 to 3) in the device's memory.
         public static int ReadStandaloneModeType(int mode)
         {
@@ -585,6 +594,20 @@ namespace BelsaVex
             };
         }
 
+        private static Feed RawFeed(PLAY_RAW_DATA c)
+        {
+            double[] ac = new double[c.Size], dc = new double[c.Size];
+            Marshal.Copy(c.AC, ac, 0, c.Size);
+            Marshal.Copy(c.DC, dc, 0, c.Size);
+            Func<double, int> at = ms => Math.Min(c.Size - 1, (int)(ms * c.SampleRate / 1000));
+            OutputSignalCallback cb = c.cb;
+            return new Feed
+            {
+                Ac = ms => (int)Math.Round(ac[at(ms)] * 1000),
+                Cb = cb == null ? null : (OutputSignalCallback)((time, a, d) => cb(time, a, a == int.MinValue ? d : (int)Math.Round(dc[at(time * 1000)] * 1000))),
+            };
+        }
+
         // Plays the first column of a raw data file (rate, count, channels, names, then rows).
         private static Feed RawFeed(string path, OutputSignalCallback cb)
         {
@@ -657,8 +680,9 @@ namespace BelsaVex
                 pc = 50;
                 ph = Math.Min(50, w.PRInterval / 2.0);
                 te = w.PRInterval + w.QTInterval;
-                ts = te - w.TDuration;
-                if (ts < qs + q || te > T)
+                // TDuration is not set by the pages; the T wave then lasts 180 ms, peaking 90 ms before QT ends.
+                ts = Math.Max(te - (w.TDuration > 0 ? w.TDuration : 180), qs + q);
+                if (te <= qs + q || te > T)
                     ts = te = -1;
             }
             qs += p;
