@@ -26,6 +26,7 @@ namespace BelsaVex
             ecgPage.WaveformTypeSelectedChanged += pwvPage.onECGWaveformTypeSelectedChanged;
             ecgPage.ECGOutputLeadChanged += () => pwvPage.OutputLead = ecgPage.OutputLead;
             pwvPage.ECGOutputLeadChanged += () => ecgPage.OutputLead = pwvPage.OutputLead;
+            schedulePage.OutputCompleted += ecgPage.onSchedulePageOutputCompleted;
             tabMain.OutputStatusChanged += (s, e) => statusOutput.Text = tabMain.Outputting ? "Outputting" : "";
 
             foreach (PPGAmbientLightMode mode in Enum.GetValues(typeof(PPGAmbientLightMode)))
@@ -103,11 +104,16 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// ECGPage.InvokeOutputting takes no flag, so the callers' flag is not used.
+        /// ECGPage.InvokeOutputting takes no flag, so the callers' flag is not used. The page's
+        /// tab is selected first: its Play button clicks only while it is shown.
         /// </summary>
         public void ECGPageInvokeOutputting(bool output)
         {
-            RunOnUI(() => ecgPage.InvokeOutputting());
+            RunOnUI(() =>
+            {
+                tabMain.SelectedTab = tabPageECG;
+                ecgPage.InvokeOutputting();
+            });
         }
 
         public void ECGPageSetWaveform(ECG_WAVEFORM waveform)
@@ -131,11 +137,15 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// PWVPage.InvokeOutputting takes no flag, so the callers' flag is not used.
+        /// As ECGPageInvokeOutputting, for the PWTT page.
         /// </summary>
         public void PWVPageInvokeOutputting(bool output)
         {
-            RunOnUI(() => pwvPage.InvokeOutputting());
+            RunOnUI(() =>
+            {
+                tabMain.SelectedTab = tabPagePWV;
+                pwvPage.InvokeOutputting();
+            });
         }
 
         public void PWVPageSetTimeDiffFoot(int time)

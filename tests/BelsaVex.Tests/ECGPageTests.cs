@@ -1,0 +1,238 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using BelsaVex;
+using Xunit;
+
+/// <summary>
+/// Runs the main window on its own STA thread and answers the modal dialogs a click opens.
+/// </summary>
+static class Gui
+{
+    public static void Run(Action<MainForm> body)
+    {
+        Exception error = null;
+        var thread = new Thread(() =>
+        {
+            try
+            {
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    PumpUntil(() => main.Connected);
+                    body(main);
+                    main.Close();
+                }
+            }
+            catch (Exception e) { error = e; }
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        Assert.True(thread.Join(120000), "GUI thread timed out");
+        if (error != null)
+            ExceptionDispatchInfo.Capture(error).Throw();
+    }
+
+    public static T Field<T>(object o, string name) =>
+        (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+    public static void Click(Control owner, string button)
+    {
+        Field<Button>(owner, button).PerformClick();
+        Application.DoEvents();
+    }
+
+    public static bool PumpUntil(Func<bool> done, int ms = 5000)
+    {
+        var end = DateTime.Now.AddMilliseconds(ms);
+        while (!done() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        return done();
+    }
+
+    public static (Func<Form, bool>, Action<Form>) Step<T>(Action<T> act) where T : Form =>
+        (f => f is T, f => act((T)f));
+
+    public static (Func<Form, bool>, Action<Form>) MessageBox(Action<Form> act = null) =>
+        (f => f.GetType().Name == "MessageBoxForm", f => { act?.Invoke(f); f.Close(); });
+
+    /// <summary>
+    /// Starts the action, then answers each dialog in turn once it is the topmost open form.
+    /// Answers are posted, so a dialog they open runs from the message loop.
+    /// </summary>
+    public static void Answer(Action start, params (Func<Form, bool> match, Action<Form> act)[] steps)
+    {
+        int next = 0;
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+            if (next < steps.Length && top != null && steps[next].match(top))
+            {
+                var step = steps[next++];
+                top.BeginInvoke(new Action(() => step.act(top)));
+            }
+        };
+        timer.Start();
+        start();
+        Assert.True(PumpUntil(() => next == steps.Length, 10000), "dialog " + next + " never came");
+        PumpUntil(() => false, 300);
+        timer.Dispose();
+    }
+}
+
+[Collection("MainForm")]
+public class ECGPageTests
+{
+    static ECGPage Page(MainForm main) => Gui.Field<ECGPage>(main, "ecgPage");
+
+    static ECG_WAVEFORM Changed(ECG_WAVEFORM w)
+    {
+        w.Amplitude = 2.0;
+        w.Frequency = 1.5;
+        w.QRSDuration = 90;
+        w.NoiseFrequency = 1;
+        return w;
+    }
+
+    [Fact]
+    public void PlayDrawsTheLiveGraph_AndPlayAgainStops()
+    {
+        Gui.Run(main =>
+        {
+            var page = Page(main);
+            Gui.Click(page, "btnSignalOutputAll");
+            Assert.True(Gui.PumpUntil(() => page.Outputting));
+            var graph = Gui.Field<ECGSignalGraph>(page, "graphSignalOutput");
+            Assert.True(Gui.PumpUntil(() => graph.GraphPane.CurveList[0].Points.Count > 10));
+
+            Gui.Click(page, "btnSignalOutputAll");
+            Assert.True(Gui.PumpUntil(() => !page.Outputting));
+        });
+    }
+
+    [Fact]
+    public void SaveThenRecall_EcgFile_GivesTheSavedWaveformBack()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "ecgpage-test.ecg");
+        File.Delete(file);
+        Gui.Run(main =>
+        {
+            var page = Page(main);
+            main.ECGPageSetWaveform(Changed(page.ECGWaveform));
+            var saved = page.ECGWaveform;
+
+            Gui.Answer(() => Gui.Click(page, "btnSignalSave"), Gui.Step<SettingSaveForm>(f =>
+            {
+                f.Selection = SettingSaveForm.SettingSelect.LocalMachine;
+                f.FilePath = file;
+                f.DialogResult = DialogResult.OK;
+            }));
+            Assert.Contains("ECGMode Page Configurations", File.ReadAllText(file));
+
+            Gui.Click(page, "btnSignalReset");
+            Assert.NotEqual(saved, page.ECGWaveform);
+
+            Gui.Answer(() => Gui.Click(page, "btnSignalLoad"), Gui.Step<SettingSaveForm>(f =>
+            {
+                f.Selection = SettingSaveForm.SettingSelect.LocalMachine;
+                f.FilePath = file;
+                f.DialogResult = DialogResult.OK;
+            }));
+            Assert.Equal(saved, page.ECGWaveform);
+        });
+    }
+
+    [Fact]
+    public void SaveThenRecall_DeviceSlot_GivesTheSavedWaveformBack()
+    {
+        Gui.Run(main =>
+        {
+            var page = Page(main);
+            main.ECGPageSetWaveform(Changed(page.ECGWaveform));
+            var saved = page.ECGWaveform;
+            Action<SettingSaveForm> slotB = f =>
+            {
+                f.Selection = SettingSaveForm.SettingSelect.Standalone;
+                Gui.Field<ComboBox>(f, "comboStandalone").SelectedItem = "Mode-B";
+                f.DialogResult = DialogResult.OK;
+            };
+
+            Gui.Answer(() => Gui.Click(page, "btnSignalSave"), Gui.Step(slotB), Gui.MessageBox());
+            Assert.Equal(ModeType.ECG, StandaloneModeHandler.Instance[1].Type);
+
+            Gui.Click(page, "btnSignalReset");
+            Gui.Answer(() => Gui.Click(page, "btnSignalLoad"), Gui.Step(slotB));
+            Assert.Equal(saved, page.ECGWaveform);
+        });
+    }
+
+    [Fact]
+    public void RawDataExport_IsRefusedWithoutLicence_AndTheChoiceGoesBack()
+    {
+        string raw = Path.Combine(Path.GetTempPath(), "ecgpage-test-raw.txt");
+        File.Delete(raw);
+        var choice = SettingSaveForm.SettingSelect.WaveformRaw;
+        bool featuresShown = false;
+        Gui.Run(main =>
+        {
+            var page = Page(main);
+            Gui.Answer(() => Gui.Click(page, "btnSignalSave"),
+                Gui.Step<SettingSaveForm>(f =>
+                {
+                    f.Selection = SettingSaveForm.SettingSelect.LocalMachine;
+                    f.WaveformRawFilePath = raw;
+                    f.Selection = SettingSaveForm.SettingSelect.WaveformRaw;
+                }),
+                Gui.Step<AssistantActiveDlg>(d => d.GetType().GetMethod("onShowActivatedClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty })),
+                Gui.Step<ActivatedFeatureForm>(a => { featuresShown = true; a.Close(); }),
+                Gui.Step<AssistantActiveDlg>(d =>
+                {
+                    Gui.Field<TextBox>(d, "textBoxKey").Text = new string('7', 32);
+                    Gui.Field<Button>(d, "btnActivate").PerformClick();
+                }),
+                Gui.MessageBox(),
+                Gui.Step<AssistantActiveDlg>(d => Gui.Field<Button>(d, "btnCancel").PerformClick()),
+                Gui.Step<SettingSaveForm>(f =>
+                {
+                    choice = f.Selection;
+                    f.DialogResult = DialogResult.OK;
+                }));
+        });
+        Assert.True(featuresShown);
+        Assert.Equal(SettingSaveForm.SettingSelect.LocalMachine, choice);
+        Assert.False(AssistantLicence.SupportWaveformRawData);
+        Assert.False(File.Exists(raw));
+    }
+
+    [Fact]
+    public void FrequencyScan_OutputsTheSweepEntered()
+    {
+        Gui.Run(main =>
+        {
+            var page = Page(main);
+            FREQUENCY_SCAN entered = new FREQUENCY_SCAN();
+            Gui.Answer(() => Gui.Click(page, "btnSignalFrequencyScan"), Gui.Step<ECGFrequencyScanForm>(f =>
+            {
+                Gui.Field<NumericUpDown>(f, "numAmplitude").Value = 2.5m;
+                Gui.Field<NumericUpDown>(f, "numStart").Value = 1m;
+                Gui.Field<NumericUpDown>(f, "numStop").Value = 40m;
+                Gui.Field<NumericUpDown>(f, "numDuration").Value = 20m;
+                Gui.Field<Button>(f, "btnStart").PerformClick();
+                entered = f.FrequencyScan;
+            }));
+            Assert.Equal((2.5, 1.0, 40.0, 20), (entered.Amplitude, entered.FrequencyStart, entered.FrequencyFinish, entered.Duration));
+            Assert.Equal(entered, Gui.Field<FREQUENCY_SCAN>(page, "frequencyScan"));
+            Assert.True(Gui.PumpUntil(() => page.Outputting));
+            main.StopAllOutputting();
+            Assert.False(page.Outputting);
+        });
+    }
+}
