@@ -10,7 +10,46 @@ namespace BelsaVex
 {
 	public class SPO2FingerPage : ImplPageUserControl, IPageUserControl
 	{
-		public static ArrayList LoadSPO2Table(string file, bool prompt) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Reads a table CSV as SPO2TableGenerationForm saves it, one row per line:
+		/// "SpO2,R-AC,R-DC,IR-AC,IR-DC", optionally followed by ",G-AC,G-DC". Empty lines are skipped
+		/// and so are malformed rows, which are reported when prompt is set. An unreadable file gives
+		/// null.
+		/// </summary>
+		public static ArrayList LoadSPO2Table(string file, bool prompt)
+		{
+			string[] lines;
+			try
+			{
+				lines = File.ReadAllLines(file);
+			}
+			catch (Exception ex)
+			{
+				if (prompt)
+					MessageBox.Show("Error: " + ex.Message + " - " + file, "Load SpO2 Table", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return null;
+			}
+			var items = new ArrayList();
+			var badLines = new ArrayList();
+			for (var i = 0; i < lines.Length; ++i)
+			{
+				if (lines[i].Trim().Length == 0)
+					continue;
+				var v = lines[i].Split(',');
+				int spo2, dc1, dc2, dc3 = 0;
+				double ac1, ac2, ac3 = 0;
+				if ((v.Length == 5 || v.Length == 7) && int.TryParse(v[0], out spo2) &&
+				    double.TryParse(v[1], out ac1) && int.TryParse(v[2], out dc1) &&
+				    double.TryParse(v[3], out ac2) && int.TryParse(v[4], out dc2) &&
+				    (v.Length == 5 || (double.TryParse(v[5], out ac3) && int.TryParse(v[6], out dc3))))
+					items.Add(new RCurveItem(spo2, ac1, dc1, ac2, dc2, ac3, dc3));
+				else
+					badLines.Add(i + 1);
+			}
+			if (prompt && badLines.Count > 0)
+				MessageBox.Show("Error: incorrect data at line " + string.Join(", ", (object[])badLines.ToArray()) + " - " + file, "Load SpO2 Table", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			return items;
+		}
 
 		private Thread threadWorking;
         private StartOutputCallback startOutputCB;

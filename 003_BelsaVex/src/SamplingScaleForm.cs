@@ -1,16 +1,33 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace BelsaVex
 {
-    public partial class SamplingScaleForm : System.Windows.Forms.Form
+    /// <summary>
+    /// Borderless strip opened over the PD label of a SamplingExGraph to set its PD scale factor.
+    /// Every change raises PDScaleValueChanged; the graph closes the form when it loses focus.
+    /// </summary>
+    public partial class SamplingScaleForm : Form
     {
-        public double PDScale { get; set; }
+        public SamplingScaleForm()
+        {
+            InitializeComponent();
+        }
+
         public event EventHandler PDScaleValueChanged;
+
+        /// <summary>
+        /// Values outside the 0.1..10 range of the control are clamped.
+        /// </summary>
+        public double PDScale
+        {
+            get { return (double)this.numPDScale.Value; }
+            set { this.numPDScale.Value = Math.Max(this.numPDScale.Minimum, Math.Min(this.numPDScale.Maximum, (decimal)value)); }
+        }
+
+        private void onPDScaleValueChanged(object sender, EventArgs e)
+        {
+            PDScaleValueChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 }
