@@ -300,6 +300,9 @@ namespace BelsaVex
         Unsupport = 0,
     }
 
+    /// <summary>
+    /// The three enums below name ECGWaveformType values as the tests and ECGPreview use them.
+    /// </summary>
     public enum ECGSignal
     {
         SINE = 0,
@@ -307,16 +310,16 @@ namespace BelsaVex
 
     public enum EWaveformType
     {
-        ECGWAVE_NSR = 0,
-        ECGWAVE_RECTANATE = 1,
+        ECGWAVE_TRIANGLE = 1,
         ECGWAVE_SQUARE = 2,
-        ECGWAVE_TRIANGLE = 3,
+        ECGWAVE_RECTANATE = 3,
+        ECGWAVE_NSR = 6,
     }
 
     public enum Enum_HeartDataGenerateFunc
     {
         Func_SineWithBaseline = 0,
-        Func_StepPulse = 1,
+        Func_StepPulse = 3,
     }
 
     public enum PPGWaveType

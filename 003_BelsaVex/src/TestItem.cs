@@ -1,22 +1,21 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.Threading;
-using System.Windows.Forms;
-
 namespace BelsaVex
 {
+    /// <summary>
+    /// One step of a test procedure: Name is the DeviceController command, Value its argument.
+    /// </summary>
     public class TestItem
     {
         public string Name { get; set; }
         public string Value { get; set; }
         public string Description { get; set; }
         public string Alarm { get; set; }
+
+        /// <summary>
+        /// Output shapes, numbered as ECGWaveformType.
+        /// </summary>
         public enum OutWave
         {
-        Triangle = 0,
+            Triangle = 1,
         }
     }
 }
