@@ -66,7 +66,6 @@ namespace BelsaVex
             this.numAmplitude.Name = "numAmplitude";
             this.numAmplitude.Size = new System.Drawing.Size(80, 21);
             this.numAmplitude.TabIndex = 1;
-            this.numAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numAmplitude.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // _label1
@@ -97,7 +96,6 @@ namespace BelsaVex
             this.numStart.Name = "numStart";
             this.numStart.Size = new System.Drawing.Size(80, 21);
             this.numStart.TabIndex = 4;
-            this.numStart.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numStart.Value = new decimal(new int[] { 5, 0, 0, 65536 });
             // 
             // _label2
@@ -128,7 +126,6 @@ namespace BelsaVex
             this.numStop.Name = "numStop";
             this.numStop.Size = new System.Drawing.Size(80, 21);
             this.numStop.TabIndex = 7;
-            this.numStop.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numStop.Value = new decimal(new int[] { 150, 0, 0, 0 });
             // 
             // _label3
@@ -158,7 +155,6 @@ namespace BelsaVex
             this.numDuration.Name = "numDuration";
             this.numDuration.Size = new System.Drawing.Size(80, 21);
             this.numDuration.TabIndex = 10;
-            this.numDuration.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numDuration.Value = new decimal(new int[] { 10, 0, 0, 0 });
             // 
             // _label4
