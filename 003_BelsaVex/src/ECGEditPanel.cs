@@ -225,6 +225,7 @@ namespace BelsaVex
             // Beat period in ms, truncated: 72 BPM gives 833. At 300 BPM the period is 200, so no
             // interval can exceed 200 ms.
             ecgWaveform.TimePeriod = (int)(60000 / numBPM.Value);
+            ecgWaveform.Frequency = (double)numBPM.Value / 60;
             numTimeQRSDuration.Maximum = numTimePRInterval.Maximum = numTimeQTInterval.Maximum = ecgWaveform.TimePeriod;
         }
 

@@ -64,7 +64,6 @@ namespace BelsaVex
             this.numTimeDiffP.Name = "numTimeDiffP";
             this.numTimeDiffP.Size = new System.Drawing.Size(80, 23);
             this.numTimeDiffP.TabIndex = 1;
-            this.numTimeDiffP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelTimeDiffPUnit
             // 

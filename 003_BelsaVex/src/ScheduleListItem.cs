@@ -237,6 +237,7 @@ namespace BelsaVex
                     break;
                 case ModeType.PWV:
                 case ModeType.PWV2:
+                case ModeType.PWV3:
                     type += "(PWTT)";
                     break;
                 case ModeType.SPO2:
@@ -781,10 +782,8 @@ namespace BelsaVex
             this.numDuration.Name = "numDuration";
             this.numDuration.Size = new System.Drawing.Size(60, 23);
             this.numDuration.TabIndex = 1;
-            this.numDuration.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numDuration.Value = new decimal(new int[] { 10, 0, 0, 0 });
             this.numDuration.ValueChanged += new System.EventHandler(this.onDurationValueChanged);
-            this.numDuration.Enter += new System.EventHandler(this.onSelect);
             // 
             // labelSecond
             // 

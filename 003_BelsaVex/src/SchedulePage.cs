@@ -77,6 +77,7 @@ namespace BelsaVex
                 return;
             }
             SetPlaying(false);
+            ShowSettingControl(scheduleListBox.TaskItem(scheduleListBox.SelectedIndex));
             if (OutputCompleted != null)
             {
                 OutputCompleted(this, EventArgs.Empty);
@@ -99,6 +100,7 @@ namespace BelsaVex
         private void onAddClick(object sender, EventArgs e)
         {
             SettingSaveForm form = new SettingSaveForm(false, true, true);
+            form.Text = "Add";
             if (form.ShowDialog() != DialogResult.OK)
             {
                 return;
