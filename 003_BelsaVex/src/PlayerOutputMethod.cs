@@ -1,13 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.Threading;
-using System.Windows.Forms;
-
 namespace BelsaVex
 {
+    /// <summary>
+    /// How a PPG player channel is built (PlayerOutputSetting.OutputMethod): samples scaled to an
+    /// AC range over a fixed DC, samples mapped to DC levels by a DUT config table, or by a
+    /// gain and offset formula.
+    /// </summary>
     public static class PlayerOutputMethod
     {
         public const int ByACRange = 0;

@@ -1,20 +1,35 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.Threading;
-using System.Windows.Forms;
-
 namespace BelsaVex
 {
+    /// <summary>
+    /// PWTT page player: RawData[0] is ECG and RawData[1..3] are PPG channels 1 to 3. Only channels
+    /// set in Enabled are played.
+    /// </summary>
     public class WaveformPlayerECGAndPPGHandler : WaveformPlayerHandler
     {
-        public WaveformPlayerECGAndPPGHandler(ref SignalGraph2 graph) { }
-        public bool[] Enabled { get; }
         public OutputSignalCallback ECGOutputSignal;
         public OutputSignalCallback PPGChannel1OutputSignal;
         public OutputSignalCallback PPGChannel2OutputSignal;
         public OutputSignalCallback PPGChannel3OutputSignal;
+
+        private SignalGraph2 graph;
+
+        public WaveformPlayerECGAndPPGHandler(ref SignalGraph2 graph) : base(4, graph)
+        {
+            this.graph = graph;
+            Enabled = new bool[] { true, true, true, true };
+        }
+
+        public bool[] Enabled { get; private set; }
+
+        protected override OutputSignalCallback ChannelOutput(int channel)
+        {
+            if (!Enabled[channel])
+                return null;
+            return new OutputSignalCallback[] { ECGOutputSignal, PPGChannel1OutputSignal, PPGChannel2OutputSignal, PPGChannel3OutputSignal }[channel];
+        }
+
+        protected override bool IsPPGChannel(int channel) { return channel != 0; }
+
+        protected override void ResetGraph() { graph.ResetGraph(); }
     }
 }

@@ -1,21 +1,150 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
 namespace BelsaVex
 {
-    public class WaveformPlayerHandler
+    /// <summary>
+    /// Plays RawData on the device: every playable channel goes to HRS300.PlayRawData as a
+    /// PLAY_RAW_DATA in unmanaged memory, samples are passed on to the page's callback of the
+    /// channel, and the end (ac == int.MinValue from the device) either starts the data again
+    /// (Loop) or is passed on as (time, int.MinValue, int.MinValue) followed by PlayCompleted on
+    /// the graph's thread. IsRunning stays true until StopPlay, which the page calls on that end.
+    /// </summary>
+    public abstract class WaveformPlayerHandler
     {
-        public PlayCompletedHandler PlayCompleted;
-        public WaveformRawData[] RawData { get; }
-        public bool IsRunning { get; }
-        public bool Loop { get; set; }
-        public bool StartPlay() { throw new NotImplementedException(); }
-        public void StopPlay() { }
         public delegate void PlayCompletedHandler();
+
+        public PlayCompletedHandler PlayCompleted;
+
+        private readonly WaveformRawData[] rawData;
+        private readonly Control graph;
+        private readonly List<IntPtr> memory = new List<IntPtr>();
+        // Keeps the callbacks referenced while the device may call them.
+        private PlayRawDataWrapper[] playing;
+        private OutputSignalCallback endOutput;
+        private int run;
+
+        protected WaveformPlayerHandler(int channelCount, Control graph)
+        {
+            this.rawData = new WaveformRawData[channelCount];
+            this.graph = graph;
+        }
+
+        public WaveformRawData[] RawData { get { return rawData; } }
+        public bool IsRunning { get; private set; }
+        public bool Loop { get; set; }
+
+        public bool StartPlay()
+        {
+            StopPlay();
+            ResetGraph();
+            IsRunning = true;
+            IsRunning = Play(run);
+            return IsRunning;
+        }
+
+        public void StopPlay()
+        {
+            if (!IsRunning)
+                return;
+            IsRunning = false;
+            run++;
+            HRS300.StopOutputWaveform();
+            FreeMemory();
+        }
+
+        /// <summary>
+        /// The page's callback for a channel; a channel without one is not played.
+        /// </summary>
+        protected abstract OutputSignalCallback ChannelOutput(int channel);
+
+        protected virtual bool IsPPGChannel(int channel) { return true; }
+
+        protected virtual void ResetGraph() { }
+
+        private bool Play(int id)
+        {
+            List<PlayRawDataWrapper> list = new List<PlayRawDataWrapper>();
+            for (int i = 0; i < rawData.Length; i++)
+            {
+                OutputSignalCallback output = ChannelOutput(i);
+                if (output == null || !rawData[i].IsValid)
+                    continue;
+                if (list.Count == 0)
+                    endOutput = output;
+                SyncPulse sync = IsPPGChannel(i) && UtilConfig.PPGSettingSyncPulse ? SyncPulse.Sync : SyncPulse.SyncOff;
+                OutputSignalCallback cb = (time, ac, dc) =>
+                {
+                    if (ac == int.MinValue)
+                        onPlayEnd(id, time);
+                    else if (id == run)
+                        output(time, ac, dc);
+                };
+                list.Add(new PlayRawDataWrapper(new PLAY_RAW_DATA(rawData[i].SampleRate, rawData[i].AC.Length, sync,
+                    Copy(rawData[i].AC), Copy(rawData[i].DC), cb)));
+            }
+            playing = list.ToArray();
+            if (playing.Length == 0 || !HRS300.PlayRawData(Array.ConvertAll(playing, w => w.rawData)))
+            {
+                FreeMemory();
+                return false;
+            }
+            return true;
+        }
+
+        private void onPlayEnd(int id, double time)
+        {
+            if (id != run || !IsRunning)
+                return;
+            if (Loop)
+            {
+                Post(delegate
+                {
+                    if (id != run || !IsRunning)
+                        return;
+                    FreeMemory();
+                    if (!Play(++run))
+                        Stopped(time);
+                });
+                return;
+            }
+            Stopped(time);
+        }
+
+        private void Stopped(double time)
+        {
+            endOutput(time, int.MinValue, int.MinValue);
+            Post(delegate
+            {
+                if (PlayCompleted != null)
+                    PlayCompleted();
+            });
+        }
+
+        private void Post(MethodInvoker action)
+        {
+            if (graph != null && graph.IsHandleCreated)
+                graph.BeginInvoke(action);
+            else
+                ThreadPool.QueueUserWorkItem(state => action());
+        }
+
+        private IntPtr Copy(double[] data)
+        {
+            IntPtr ptr = Marshal.AllocHGlobal(data.Length * sizeof(double));
+            Marshal.Copy(data, 0, ptr, data.Length);
+            memory.Add(ptr);
+            return ptr;
+        }
+
+        private void FreeMemory()
+        {
+            foreach (IntPtr ptr in memory)
+                Marshal.FreeHGlobal(ptr);
+            memory.Clear();
+        }
     }
 }
