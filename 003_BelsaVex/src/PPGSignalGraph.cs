@@ -278,7 +278,10 @@ namespace BelsaVex
             if ((int)(timeCurrent[curve] * 1000) > (int)_timeMax)
                 timeCurrent[curve] = 0;
 
-            if (redraw)
+            // Mono's Invalidate is not thread-safe, so a call from the device thread is posted.
+            if (redraw && this.InvokeRequired)
+                this.BeginInvoke(new MethodInvoker(this.Invalidate));
+            else if (redraw)
                 this.Invalidate();
 
             if (forRedraw)

@@ -609,7 +609,7 @@ namespace BelsaVex
             bool hasData = false;
             for (int i = 0; i < 5; i++)
             {
-                if (this.dataGridSPO2.SelectedRows[0].Cells[i].Value != null)
+                if (this.dataGridSPO2.CurrentRow.Cells[i].Value != null)
                 {
                     hasData = true;
                     break;
@@ -623,7 +623,8 @@ namespace BelsaVex
                 return;
             }
 
-            int row = this.dataGridSPO2.SelectedRows[0].Index;
+            // Mono neither selects nor keeps values on the new row, so pasting there adds a row.
+            int row = this.dataGridSPO2.CurrentRow.IsNewRow ? this.dataGridSPO2.Rows.Add() : this.dataGridSPO2.CurrentRow.Index;
             // Clears the R/IR cells and any suggestion styling before writing the pasted values.
             this.ResetRowFormat(row);
 

@@ -133,7 +133,9 @@ namespace BelsaVex {
         }
 
         public void InvalidateGraph() {
-            this.Invalidate();
+            // Mono's Invalidate is not thread-safe, so the sampling threads post it to the UI thread.
+            if (this.InvokeRequired) this.BeginInvoke(new MethodInvoker(this.Invalidate));
+            else this.Invalidate();
         }
 
         /// <summary>
@@ -341,7 +343,7 @@ namespace BelsaVex {
                 (graph.CurveList[index] as LineItem).AddPoint(samplingTime[index], value);
                 if(redraw) {
                     // 立即重新繪畫
-                    this.Invalidate();
+                    this.InvalidateGraph();
                 }
                 if(isClearCurve) {
                     // UI要強制繪製掃兩轉線

@@ -118,7 +118,9 @@ namespace BelsaVex
 
         public void InvalidateGraph()
         {
-            Invalidate();
+            // Mono's Invalidate is not thread-safe, so the sampling threads post it to the UI thread.
+            if (InvokeRequired) BeginInvoke(new MethodInvoker(Invalidate));
+            else Invalidate();
         }
 
         /// <summary>
@@ -281,7 +283,7 @@ namespace BelsaVex
 
             gp.CurveList[index].AddPoint(samplingTime[index], value);
 
-            if (redraw) Invalidate();
+            if (redraw) InvalidateGraph();
             if (bSync) ForceRedraw();
 
             return true;
