@@ -104,16 +104,11 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// ECGPage.InvokeOutputting takes no flag, so the callers' flag is not used. The page's
-        /// tab is selected first: its Play button clicks only while it is shown.
+        /// ECGPage.InvokeOutputting takes no flag, so the callers' flag is not used.
         /// </summary>
         public void ECGPageInvokeOutputting(bool output)
         {
-            RunOnUI(() =>
-            {
-                tabMain.SelectedTab = tabPageECG;
-                ecgPage.InvokeOutputting();
-            });
+            InvokePageOutputting(tabPageECG, ecgPage.InvokeOutputting);
         }
 
         public void ECGPageSetWaveform(ECG_WAVEFORM waveform)
@@ -137,15 +132,11 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// As ECGPageInvokeOutputting, for the PWTT page.
+        /// PWVPage.InvokeOutputting takes no flag, so the callers' flag is not used.
         /// </summary>
         public void PWVPageInvokeOutputting(bool output)
         {
-            RunOnUI(() =>
-            {
-                tabMain.SelectedTab = tabPagePWV;
-                pwvPage.InvokeOutputting();
-            });
+            InvokePageOutputting(tabPagePWV, pwvPage.InvokeOutputting);
         }
 
         public void PWVPageSetTimeDiffFoot(int time)
@@ -188,6 +179,22 @@ namespace BelsaVex
         public void FGPADisableSampling()
         {
             HRS300.FPGADisableSampling();
+        }
+
+        /// <summary>
+        /// The page's InvokeOutputting clicks its Play button, which reacts only while shown and
+        /// enabled; Mono disables this window while a dialog (the callers) is modal.
+        /// </summary>
+        private void InvokePageOutputting(TabPage tab, Action invoke)
+        {
+            RunOnUI(() =>
+            {
+                bool enabled = Enabled;
+                tabMain.SelectedTab = tab;
+                Enabled = true;
+                invoke();
+                Enabled = enabled;
+            });
         }
 
         private void RunOnUI(Action action)

@@ -70,6 +70,7 @@ static class Gui
     public static void Answer(Action start, params (Func<Form, bool> match, Action<Form> act)[] steps)
     {
         int next = 0;
+        var deadline = DateTime.Now.AddSeconds(15);
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
@@ -79,6 +80,8 @@ static class Gui
                 var step = steps[next++];
                 top.BeginInvoke(new Action(() => step.act(top)));
             }
+            else if (DateTime.Now > deadline && top != null && !(top is MainForm))
+                top.Close();   // an unexpected dialog: unwind so the test fails instead of hanging
         };
         timer.Start();
         start();
@@ -103,7 +106,7 @@ public class ECGPageTests
     }
 
     [Fact]
-    public void PlayDrawsTheLiveGraph_AndPlayAgainStops()
+    public void PlayDrawsTheLiveAndPopOutGraphs_AndPlayAgainStops()
     {
         Gui.Run(main =>
         {
@@ -112,6 +115,12 @@ public class ECGPageTests
             Assert.True(Gui.PumpUntil(() => page.Outputting));
             var graph = Gui.Field<ECGSignalGraph>(page, "graphSignalOutput");
             Assert.True(Gui.PumpUntil(() => graph.GraphPane.CurveList[0].Points.Count > 10));
+
+            page.GetType().GetMethod("onPopupSignalGraphClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+            var popOut = Application.OpenForms.OfType<SignalGraphForm>().Single();
+            var popGraph = Gui.Field<ECGSignalExGraph>(popOut, "graphSignalOutput");
+            Assert.True(Gui.PumpUntil(() => popGraph.GraphPane.CurveList[0].Points.Count > 10));
+            popOut.Close();
 
             Gui.Click(page, "btnSignalOutputAll");
             Assert.True(Gui.PumpUntil(() => !page.Outputting));
@@ -203,13 +212,33 @@ public class ECGPageTests
                 Gui.Step<SettingSaveForm>(f =>
                 {
                     choice = f.Selection;
-                    f.DialogResult = DialogResult.OK;
+                    f.DialogResult = DialogResult.Cancel;
                 }));
         });
         Assert.True(featuresShown);
         Assert.Equal(SettingSaveForm.SettingSelect.LocalMachine, choice);
         Assert.False(AssistantLicence.SupportWaveformRawData);
         Assert.False(File.Exists(raw));
+    }
+
+    [Fact]
+    public void AutoHeartRate_PlaysEachCaseOnThePage_WhileItsDialogIsOpen()
+    {
+        Gui.Run(main =>
+        {
+            var page = Page(main);
+            bool played = false;
+            Gui.Answer(() => Gui.Click(page, "btnSignalAutoHeartRate"),
+                Gui.Step<ECGHeartRateTestForm>(f => Gui.Field<Button>(f, "btnStart").PerformClick()),
+                Gui.Step<ECGHeartRateTestForm>(f =>
+                {
+                    played = Gui.PumpUntil(() => page.Outputting && page.OutputByPlayRawData);
+                    f.Close();
+                }));
+            Assert.True(played);
+            Assert.Equal(30, (int)Math.Round(page.ECGWaveform.Frequency * 60));
+            main.StopAllOutputting();
+        });
     }
 
     [Fact]
