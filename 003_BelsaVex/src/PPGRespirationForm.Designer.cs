@@ -339,18 +339,21 @@ namespace BelsaVex {
             resources.ApplyResources(this.checkRespFrequency, "checkRespFrequency");
             this.checkRespFrequency.Name = "checkRespFrequency";
             this.checkRespFrequency.UseVisualStyleBackColor = true;
+            this.checkRespFrequency.CheckedChanged += new System.EventHandler(this.onWaveModulationSelectedChanged);
             // 
             // checkRespAmplitude
             // 
             resources.ApplyResources(this.checkRespAmplitude, "checkRespAmplitude");
             this.checkRespAmplitude.Name = "checkRespAmplitude";
             this.checkRespAmplitude.UseVisualStyleBackColor = true;
+            this.checkRespAmplitude.CheckedChanged += new System.EventHandler(this.onWaveModulationSelectedChanged);
             // 
             // checkRespBaseline
             // 
             resources.ApplyResources(this.checkRespBaseline, "checkRespBaseline");
             this.checkRespBaseline.Name = "checkRespBaseline";
             this.checkRespBaseline.UseVisualStyleBackColor = true;
+            this.checkRespBaseline.CheckedChanged += new System.EventHandler(this.onWaveModulationSelectedChanged);
             // 
             // panelApnea
             // 
