@@ -105,7 +105,7 @@ namespace BelsaVex
             this.labelCriteriaText.Name = "labelCriteriaText";
             this.labelCriteriaText.Size = new System.Drawing.Size(617, 59);
             this.labelCriteriaText.TabIndex = 21;
-            this.labelCriteriaText.Text = "Measure lead II/I: after the 3 mV rectangular pulse the baseline shall not be displaced by more than 0.1 mV from the baseline before the pulse.\r\nThe slope outside the pulse region shall not exceed 0.3 mV/s.";
+            this.labelCriteriaText.Text = resources.GetString("labelCriteriaText.Text");
             // 
             // panelLeft
             // 

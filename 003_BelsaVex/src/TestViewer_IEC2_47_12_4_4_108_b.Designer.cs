@@ -240,7 +240,7 @@ namespace BelsaVex
             this.labelCriteriaText.Name = "labelCriteriaText";
             this.labelCriteriaText.Size = new System.Drawing.Size(494, 91);
             this.labelCriteriaText.TabIndex = 21;
-            this.labelCriteriaText.Text = "Measure Vpp of \"5 Hz\" (lead II/I) as Vref.\r\nCompare Vpp at 0.05/0.67/1/2/5/10/20/40 Hz: 0.7Vref < Vpp < 1.4Vref\r\nIf the ECG can measure the ST segment, use 0.05 Hz instead of 0.67 Hz.\r\nIf the ECG can record from infants weighing less than 10 kg, use 55 Hz instead of 40 Hz.";
+            this.labelCriteriaText.Text = resources.GetString("labelCriteriaText.Text");
             // 
             // panelLeft
             // 

@@ -105,7 +105,7 @@ namespace BelsaVex
             this.labelCriteriaText.Name = "labelCriteriaText";
             this.labelCriteriaText.Size = new System.Drawing.Size(758, 42);
             this.labelCriteriaText.TabIndex = 21;
-            this.labelCriteriaText.Text = "Measure lead II/I: the first sine peak after each pacing pulse shall not differ by more than 0.2 mV from the first sine peak before the pulse.";
+            this.labelCriteriaText.Text = resources.GetString("labelCriteriaText.Text");
             // 
             // panelLeft
             // 

@@ -106,7 +106,7 @@ namespace BelsaVex
             this.labelCriteriaText.Name = "labelCriteriaText";
             this.labelCriteriaText.Size = new System.Drawing.Size(666, 56);
             this.labelCriteriaText.TabIndex = 21;
-            this.labelCriteriaText.Text = "Measure lead II/I: the skew between the rising and falling edges of the leads shall be less than 20 ms (0.5 mm).\r\nMeasure three different points of each lead within one hour.";
+            this.labelCriteriaText.Text = resources.GetString("labelCriteriaText.Text");
             // 
             // panelLeft
             // 

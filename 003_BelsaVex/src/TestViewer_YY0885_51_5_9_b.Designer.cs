@@ -203,7 +203,7 @@ namespace BelsaVex
             this.labelCriteriaText.Name = "labelCriteriaText";
             this.labelCriteriaText.Size = new System.Drawing.Size(620, 91);
             this.labelCriteriaText.TabIndex = 21;
-            this.labelCriteriaText.Text = "以5 Hz正弦波的输出幅度为Vref，0.67/1/2/10/20/40 Hz正弦波的输出幅度应在Vref的70% ~ 140%之间。\r\n如果设备有ST段测量功能，以0.05 Hz替代0.67 Hz；如果制造商声称设备可记录体重低于10 kg的新生儿心电图，以55 Hz替代40 Hz。";
+            this.labelCriteriaText.Text = resources.GetString("labelCriteriaText.Text");
             // 
             // panelLeft
             // 
