@@ -8,13 +8,14 @@ namespace BelsaVex
 {
     /// <summary>
     /// Fit graph of the SpO2 table editor: CurveList[0] holds the measured (R, SpO2) points and
-    /// CurveList[1] the fitted curve. The formula text is shown at the top left, and an "Upload"
-    /// button at the top right raises UploadClick.
+    /// CurveList[1] the fitted curve. The formula text is shown at the top left, and a clickable
+    /// "Upload" label at the top right raises UploadClick.
     /// </summary>
     public class SPO2FormulaGraph : ZedGraphControl
     {
         private TextObj formulaText;
-        private Button btnUpload;
+        private TextObj uploadText;
+        private bool handleMoved;
 
         public SPO2FormulaGraph()
         {
@@ -37,19 +38,24 @@ namespace BelsaVex
             this.formulaText.FontSpec.Fill.IsVisible = false;
             pane.GraphObjList.Add(this.formulaText);
 
-            this.btnUpload = new Button();
-            this.btnUpload.Text = "Upload";
-            this.btnUpload.Size = new Size(75, 23);
-            this.btnUpload.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnUpload.Location = new Point(this.Width - this.btnUpload.Width - 8, 8);
-            this.btnUpload.Click += (sender, e) => UploadClick?.Invoke(this, e);
-            this.Controls.Add(this.btnUpload);
+            this.uploadText = new TextObj("Upload", 0.98, 0.02, CoordType.ChartFraction, AlignH.Right, AlignV.Top);
+            this.uploadText.FontSpec.Size = 14;
+            this.uploadText.FontSpec.FontColor = Color.White;
+            this.uploadText.FontSpec.Border.IsVisible = false;
+            this.uploadText.FontSpec.Fill.Color = Color.FromArgb(127, 127, 255);
+            pane.GraphObjList.Add(this.uploadText);
+
+            this.MouseDownEvent += onMouseDown;
         }
 
         public bool ShowUpload
         {
-            get { return this.btnUpload.Visible; }
-            set { this.btnUpload.Visible = value; }
+            get { return this.uploadText.IsVisible; }
+            set
+            {
+                this.uploadText.IsVisible = value;
+                this.Invalidate();
+            }
         }
 
         public event EventHandler UploadClick;
@@ -58,6 +64,33 @@ namespace BelsaVex
         {
             this.formulaText.Text = text;
             this.Invalidate();
+        }
+
+        /// <summary>
+        /// ZedGraphControl makes its handle in its constructor, before the form's; Mono leaves such
+        /// a handle parked when the control is first shown later (the editor starts in table mode),
+        /// so it is made again under its parent then.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible && !this.handleMoved && IsHandleCreated && Parent != null && Parent.IsHandleCreated)
+            {
+                this.handleMoved = true;
+                RecreateHandle();
+            }
+            base.OnVisibleChanged(e);
+        }
+
+        private bool onMouseDown(ZedGraphControl sender, MouseEventArgs e)
+        {
+            using (Graphics g = this.CreateGraphics())
+            {
+                if (!this.uploadText.IsVisible ||
+                    !this.uploadText.PointInBox(e.Location, this.GraphPane, g, this.GraphPane.CalcScaleFactor()))
+                    return false;
+            }
+            UploadClick?.Invoke(this, EventArgs.Empty);
+            return true;
         }
     }
 }

@@ -10,6 +10,7 @@ namespace BelsaVex
     public partial class SamplingGraphForm : Form
     {
         private SamplingHandler samplingHandler;
+        private bool[] channelStatus = new bool[] { true, true };
 
         public SamplingGraphForm()
         {
@@ -55,13 +56,24 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// Shows only the graph of the channel in use when just one is; otherwise both.
+        /// Shows only the graph of the channel in use when just one is; otherwise both. Before the
+        /// form is shown the choice is only kept: Mono places a graph's early handle only when the
+        /// graph is visible at that time.
         /// </summary>
         public void SetChannelStatus(bool ch1, bool ch2)
         {
+            this.channelStatus = new bool[] { ch1, ch2 };
+            if (!this.Visible)
+                return;
             this.splitGraph.Panel1Collapsed = this.splitGraph.Panel2Collapsed = false;
             this.splitGraph.Panel1Collapsed = !ch1 && ch2;
             this.splitGraph.Panel2Collapsed = ch1 && !ch2;
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            SetChannelStatus(this.channelStatus[0], this.channelStatus[1]);
         }
 
         private void onFormClosed(object sender, FormClosedEventArgs e)
