@@ -6,7 +6,10 @@ using System.Windows.Forms;
 using BelsaVex;
 using Xunit;
 
-[CollectionDefinition("MainForm", DisableParallelization = true)]
+// WinForms under Mono (fontconfig, X11) is not safe with forms on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+[CollectionDefinition("MainForm")]
 public class MainFormCollection { }
 
 [Collection("MainForm")]
