@@ -71,9 +71,8 @@ namespace BelsaVex
         public string FWMajorVersion { get { return Connected ? UtilConfig.MainHWInfo.FWMajorVersion.ToString() : ""; } }
         public string FWMinorVersion { get { return Connected ? UtilConfig.MainHWInfo.FWMinorVersion.ToString() : ""; } }
         public string FWBuildVersion { get { return Connected ? UtilConfig.MainHWInfo.FWBuildVersion.ToString() : ""; } }
-        // The FPGA sits on the PPG module (LiveUpdate checks it for PPG models 8210/8466).
-        public string FPGAVersion { get { return Connected ? UtilConfig.PPGHWInfo.FPGAMajorVersion + "." + UtilConfig.PPGHWInfo.FPGAMinorVersion : ""; } }
-        public string FPGAMainVer { get { return Connected ? UtilConfig.PPGHWInfo.FPGAMajorVersion.ToString() : ""; } }
+        public string FPGAVersion { get { return Connected ? UtilConfig.MainHWInfo.FPGAMajorVersion + "." + UtilConfig.MainHWInfo.FPGAMinorVersion : ""; } }
+        public string FPGAMainVer { get { return Connected ? UtilConfig.MainHWInfo.FPGAMajorVersion.ToString() : ""; } }
         // PCB.HW, as the device information panels show it (ECGPage compares it with "8.2").
         public string HWVer { get { return Connected ? UtilConfig.MainHWInfo.PCBVersion + "." + UtilConfig.MainHWInfo.HWVersion : ""; } }
         public string HWInfo { get; private set; }
