@@ -247,17 +247,25 @@ namespace BelsaVex
 
         private void onChannel1PIValueChanged(object sender, EventArgs e)
         {
-
+            // PI is SP as a percent of DC, so a new PI sets SP at the same DC. The voltage handler
+            // writes the ratio back unchanged, which ends the exchange.
+            if (numChannel1PI.Value != numChannel1VolSP.Value / numChannel1VolDC.Value * 100)
+                numChannel1VolSP.SafeSetValue(numChannel1VolDC.Value * numChannel1PI.Value / 100);
         }
 
         private void onChannel1DCValueChanged(object sender, EventArgs e)
         {
-
+            channel1Waveform.VolDC = (double)numChannel1VolDC.Value;
+            // A PI clamped to its range makes the PI handler move SP into it.
+            numChannel1PI.SafeSetValue(numChannel1VolSP.Value / numChannel1VolDC.Value * 100);
         }
 
         private void onChannel1VoltageValueChanged(object sender, EventArgs e)
         {
-
+            channel1Waveform.VolSP = (double)numChannel1VolSP.Value;
+            channel1Waveform.VolDN = (double)numChannel1VolDN.Value;
+            channel1Waveform.VolDP = (double)numChannel1VolDP.Value;
+            numChannel1PI.SafeSetValue(numChannel1VolSP.Value / numChannel1VolDC.Value * 100);
         }
 
         private void onChannel1TimeValueChanged(object sender, EventArgs e)
@@ -294,16 +302,22 @@ namespace BelsaVex
 
         private void onChannel2PIValueChanged(object sender, EventArgs e)
         {
-
+            if (numChannel2PI.Value != numChannel2VolSP.Value / numChannel2VolDC.Value * 100)
+                numChannel2VolSP.SafeSetValue(numChannel2VolDC.Value * numChannel2PI.Value / 100);
         }
 
         private void onChannel2DCValueChanged(object sender, EventArgs e)
         {
-
+            channel2Waveform.VolDC = (double)numChannel2VolDC.Value;
+            numChannel2PI.SafeSetValue(numChannel2VolSP.Value / numChannel2VolDC.Value * 100);
         }
 
         private void onChannel2VoltageValueChanged(object sender, EventArgs e)
         {
+            channel2Waveform.VolSP = (double)numChannel2VolSP.Value;
+            channel2Waveform.VolDN = (double)numChannel2VolDN.Value;
+            channel2Waveform.VolDP = (double)numChannel2VolDP.Value;
+            numChannel2PI.SafeSetValue(numChannel2VolSP.Value / numChannel2VolDC.Value * 100);
         }
 
         private void onSaveClick(object sender, EventArgs e)

@@ -94,6 +94,20 @@ public class ScheduleTests
     }
 
     [Fact]
+    public void PpgPanel_EditedDCAndPI_SurviveSaveAndReload()
+    {
+        var file = PpgFile("pi");
+        var page = new SchedulePage();
+        page.Controls.OfType<ScheduleListBox>().Single().AddScheduleItemByFile(file);
+        var editor = page.Controls.Find("panelSetting", false)[0].Controls.Cast<Control>().Single();
+        ((NumericUpDown)editor.Controls.Find("numChannel1VolDC", true)[0]).Value = 1000;
+        ((NumericUpDown)editor.Controls.Find("numChannel1PI", true)[0]).Value = 2.5M;
+        ((Button)editor.Controls.Find("btnSave", true)[0]).PerformClick();
+        var w = new PPGEditPanel(file).WaveformChannel1;
+        Assert.Equal(new[] { 1000.0, 25.0 }, new[] { w.VolDC, w.VolSP });
+    }
+
+    [Fact]
     public void Run_SelectsEachItemInTurn_LoopsAndStops()
     {
         HRS300.Init(null);
