@@ -479,6 +479,7 @@ namespace BelsaVex
             this.numChannel1TimeDP.TabIndex = 11;
             this.numChannel1TimeDP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1TimeDP.Value = new decimal(new int[] { 460, 0, 0, 0 });
+            this.numChannel1TimeDP.ValueChanged += new System.EventHandler(this.onChannel1TimeValueChanged);
             // 
             // numChannel1TimeDN
             // 
@@ -490,6 +491,7 @@ namespace BelsaVex
             this.numChannel1TimeDN.TabIndex = 9;
             this.numChannel1TimeDN.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1TimeDN.Value = new decimal(new int[] { 360, 0, 0, 0 });
+            this.numChannel1TimeDN.ValueChanged += new System.EventHandler(this.onChannel1TimeValueChanged);
             // 
             // _label23
             // 
@@ -510,6 +512,7 @@ namespace BelsaVex
             this.numChannel1TimeSP.TabIndex = 7;
             this.numChannel1TimeSP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1TimeSP.Value = new decimal(new int[] { 150, 0, 0, 0 });
+            this.numChannel1TimeSP.ValueChanged += new System.EventHandler(this.onChannel1TimeValueChanged);
             // 
             // _label21
             // 
@@ -705,6 +708,7 @@ namespace BelsaVex
             this.numChannel2VolDC.TabIndex = 7;
             this.numChannel2VolDC.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel2VolDC.Value = new decimal(new int[] { 625, 0, 0, 0 });
+            this.numChannel2VolDC.ValueChanged += new System.EventHandler(this.onChannel2DCValueChanged);
             // 
             // _labelChannel2VolDC
             // 
@@ -734,6 +738,7 @@ namespace BelsaVex
             this.numChannel2PI.TabIndex = 9;
             this.numChannel2PI.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel2PI.Value = new decimal(new int[] { 2, 0, 0, 0 });
+            this.numChannel2PI.ValueChanged += new System.EventHandler(this.onChannel2PIValueChanged);
             // 
             // _labelChannel2VolPI
             // 
@@ -773,6 +778,7 @@ namespace BelsaVex
             this.numChannel2VolDP.TabIndex = 11;
             this.numChannel2VolDP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel2VolDP.Value = new decimal(new int[] { 8, 0, 0, 0 });
+            this.numChannel2VolDP.ValueChanged += new System.EventHandler(this.onChannel2VoltageValueChanged);
             // 
             // _labelChannel2VolDP
             // 
@@ -794,6 +800,7 @@ namespace BelsaVex
             this.numChannel2VolDN.TabIndex = 9;
             this.numChannel2VolDN.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel2VolDN.Value = new decimal(new int[] { 70, 0, 0, 65536 });
+            this.numChannel2VolDN.ValueChanged += new System.EventHandler(this.onChannel2VoltageValueChanged);
             // 
             // _labelChannel2VolDN
             // 
@@ -815,6 +822,7 @@ namespace BelsaVex
             this.numChannel2VolSP.TabIndex = 7;
             this.numChannel2VolSP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel2VolSP.Value = new decimal(new int[] { 125, 0, 0, 65536 });
+            this.numChannel2VolSP.ValueChanged += new System.EventHandler(this.onChannel2VoltageValueChanged);
             // 
             // _labelChannel2VolSP
             // 
@@ -919,6 +927,7 @@ namespace BelsaVex
             this.numChannel1VolDC.TabIndex = 7;
             this.numChannel1VolDC.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1VolDC.Value = new decimal(new int[] { 625, 0, 0, 0 });
+            this.numChannel1VolDC.ValueChanged += new System.EventHandler(this.onChannel1DCValueChanged);
             // 
             // _labelChannel1VolDC
             // 
@@ -948,6 +957,7 @@ namespace BelsaVex
             this.numChannel1PI.TabIndex = 9;
             this.numChannel1PI.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1PI.Value = new decimal(new int[] { 2, 0, 0, 0 });
+            this.numChannel1PI.ValueChanged += new System.EventHandler(this.onChannel1PIValueChanged);
             // 
             // _labelChannel1VolPI
             // 
@@ -987,6 +997,7 @@ namespace BelsaVex
             this.numChannel1VolDP.TabIndex = 11;
             this.numChannel1VolDP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1VolDP.Value = new decimal(new int[] { 8, 0, 0, 0 });
+            this.numChannel1VolDP.ValueChanged += new System.EventHandler(this.onChannel1VoltageValueChanged);
             // 
             // _labelChannel1VolDP
             // 
@@ -1008,6 +1019,7 @@ namespace BelsaVex
             this.numChannel1VolDN.TabIndex = 9;
             this.numChannel1VolDN.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1VolDN.Value = new decimal(new int[] { 70, 0, 0, 65536 });
+            this.numChannel1VolDN.ValueChanged += new System.EventHandler(this.onChannel1VoltageValueChanged);
             // 
             // _labelChannel1VolDN
             // 
@@ -1029,6 +1041,7 @@ namespace BelsaVex
             this.numChannel1VolSP.TabIndex = 7;
             this.numChannel1VolSP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel1VolSP.Value = new decimal(new int[] { 125, 0, 0, 65536 });
+            this.numChannel1VolSP.ValueChanged += new System.EventHandler(this.onChannel1VoltageValueChanged);
             // 
             // _labelChannel1VolSP
             // 
