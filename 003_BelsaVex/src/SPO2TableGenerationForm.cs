@@ -811,7 +811,8 @@ namespace BelsaVex
             // Empty R and IR cells are pre-filled with suggested values in grey italic, and the
             // row is tagged. If the row is left without an edit, onCellLeave or the next CellEnter
             // clears them again.
-            if (this.SuggestedWaveform != null)
+            // Mono keeps no values set on the new row, so it is suggested once it holds a value.
+            if (this.SuggestedWaveform != null && !this.dataGridSPO2.Rows[e.RowIndex].IsNewRow)
             {
                 bool changed = false;
                 for(int i=0;i<4;i++)
@@ -881,9 +882,11 @@ namespace BelsaVex
             {
                 for (int i = 0; i < 4; i++)
                 {
+                    // Only suggested (italic) cells are kept; a value typed before stays.
+                    bool suggested = this.dataGridSPO2[i, e.RowIndex].Style.Font != null && this.dataGridSPO2[i, e.RowIndex].Style.Font.Italic;
                     this.dataGridSPO2[i, e.RowIndex].Style.SelectionForeColor = Color.White;
                     this.dataGridSPO2[i, e.RowIndex].Style.Font = new Font(dataGridSPO2.Font, FontStyle.Regular);
-                    if (i != e.ColumnIndex)
+                    if (i != e.ColumnIndex && suggested)
                     {
                         this.dataGridSPO2[i, e.RowIndex].Value = this.SuggestedValues[i].ToString();
                     }
