@@ -316,34 +316,6 @@ namespace BelsaVex
             StopAllOutputting();
         }
 
-        private void onActivateClick(object sender, EventArgs e)
-        {
-            new AssistantActiveDlg(false).ShowDialog(this);
-        }
-
-        private void onDeviceInfoClick(object sender, EventArgs e)
-        {
-            // AECG400 models (0x4xxx) have their own panel.
-            UserControl panel = (UtilConfig.PPGModel >> 12) == 4 ? (UserControl)new DevInfo400() : new DevInfo100();
-            Form form = new Form()
-            {
-                Text = menuDeviceInfo.Text.Replace("&", "").TrimEnd('.'),
-                FormBorderStyle = FormBorderStyle.FixedDialog,
-                MaximizeBox = false,
-                MinimizeBox = false,
-                ShowInTaskbar = false,
-                StartPosition = FormStartPosition.CenterParent,
-                ClientSize = panel.Size,
-            };
-            form.Controls.Add(panel);
-            form.ShowDialog(this);
-        }
-
-        private void onAboutClick(object sender, EventArgs e)
-        {
-            Program.ShowMessageBox(this, Text + "\nVersion " + Program.AssemblyFileVersion, "About", MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
         private void onPPGInvertedCheckedChanged(object sender, EventArgs e)
         {
             UtilConfig.PPGSettingInverted = menuPPGInverted.Checked;

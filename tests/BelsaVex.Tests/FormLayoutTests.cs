@@ -31,7 +31,7 @@ public class FormLayoutTests
     [InlineData("ecgPage", "btnRLDTest", typeof(RLDTestForm))]
     [InlineData("pwvPage", "btnAutoPWTT", typeof(PWVAutoPTTTestForm))]
     [InlineData("pwvPage", "btnSignalRespiration", typeof(PPGRespirationForm))]
-    [InlineData(null, "menuDeviceActivate", typeof(AssistantActiveDlg))]
+    [InlineData(null, null, typeof(AssistantActiveDlg))]
     [InlineData(null, null, typeof(PPGFrequencyScanForm))]
     [InlineData(null, null, typeof(ECGDatabasePlayer))]
     public void DialogOpensWithItsLayout(string page, string button, System.Type dialog)
@@ -43,8 +43,8 @@ public class FormLayoutTests
                 Gui.Field<TabControl>(main, "tabMain").SelectedTab = Gui.Field<TabPage>(main, "tabPagePWV");
             if (page != null)
                 Gui.Click(Gui.Field<Control>(main, page), button);
-            else if (button != null)
-                Gui.Field<ToolStripMenuItem>(main, button).PerformClick();
+            else if (dialog == typeof(AssistantActiveDlg))
+                new AssistantActiveDlg().ShowDialog();   // as the licence prompts open it
             else if (dialog == typeof(ECGDatabasePlayer))
                 new ECGDatabasePlayer().ShowDialog();   // its ECG page button stays hidden in this version
             else
