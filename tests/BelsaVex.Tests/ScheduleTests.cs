@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BelsaVex;
 using Xunit;
 
+[Collection("MainForm")]
 public class ScheduleTests
 {
     // LoadSequence reports its busy state through the main window.
@@ -138,6 +139,9 @@ public class ScheduleTests
     [Fact]
     public void Sequence_SavesAndLoadsKindsPathsAndDurations()
     {
+        // LoadSequence reports through the live main window, so it runs on its thread.
+        Gui.Run(main =>
+        {
         var list = new ScheduleListBox();
         var ecg = EcgFile("round");
         var ppg = PpgFile("round");
@@ -153,6 +157,7 @@ public class ScheduleTests
         Assert.Equal(new[] { ecg, ppg }, items.Select(i => i.FilePath));
         Assert.Equal(new[] { 5, 7 }, items.Select(i => i.Duration));
         Assert.IsType<PPGEditPanel>(items[1].SettingControl);
+        });
     }
 
     [Fact]
@@ -167,6 +172,8 @@ public class ScheduleTests
         var seq = Path.Combine(Dir, "missing.seq");
         File.WriteAllText(seq, Newtonsoft.Json.JsonConvert.SerializeObject(setting));
 
+        Gui.Run(main =>
+        {
         var list = new ScheduleListBox();
         list.LoadSequence(seq);
         Form box = null;
@@ -174,5 +181,6 @@ public class ScheduleTests
         box.Invoke(new MethodInvoker(box.Close));
         Assert.True(WaitFor(() => list.TaskCount() == 1));
         Assert.Equal(ecg, list.TaskItem(0).FilePath);
+        });
     }
 }
