@@ -129,9 +129,9 @@ namespace BelsaVex
             // 
             // colPD
             // 
+            this.colPD.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.colPD.HeaderText = "DUT Reading";
             this.colPD.Name = "colPD";
-            this.colPD.Width = 140;
             // 
             // btnOutput
             // 

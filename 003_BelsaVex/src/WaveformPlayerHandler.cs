@@ -12,6 +12,7 @@ namespace BelsaVex
     /// channel, and the end (ac == int.MinValue from the device) either starts the data again
     /// (Loop) or is passed on as (time, int.MinValue, int.MinValue) followed by PlayCompleted on
     /// the graph's thread. IsRunning stays true until StopPlay, which the page calls on that end.
+    /// The page may stop from two threads at once, so state changes are made under sync.
     /// </summary>
     public abstract class WaveformPlayerHandler
     {
@@ -22,6 +23,7 @@ namespace BelsaVex
         private readonly WaveformRawData[] rawData;
         private readonly Control graph;
         private readonly List<IntPtr> memory = new List<IntPtr>();
+        private readonly object sync = new object();
         // Keeps the callbacks referenced while the device may call them.
         private PlayRawDataWrapper[] playing;
         private OutputSignalCallback endOutput;
@@ -48,10 +50,13 @@ namespace BelsaVex
 
         public void StopPlay()
         {
-            if (!IsRunning)
-                return;
-            IsRunning = false;
-            run++;
+            lock (sync)
+            {
+                if (!IsRunning)
+                    return;
+                IsRunning = false;
+                run++;
+            }
             HRS300.StopOutputWaveform();
             FreeMemory();
         }
@@ -103,11 +108,14 @@ namespace BelsaVex
             {
                 Post(delegate
                 {
-                    if (id != run || !IsRunning)
-                        return;
-                    FreeMemory();
-                    if (!Play(++run))
-                        Stopped(time);
+                    lock (sync)
+                    {
+                        if (id != run || !IsRunning)
+                            return;
+                        FreeMemory();
+                        if (!Play(++run))
+                            Stopped(time);
+                    }
                 });
                 return;
             }
@@ -126,8 +134,11 @@ namespace BelsaVex
 
         private void Post(MethodInvoker action)
         {
-            if (graph != null && graph.IsHandleCreated)
-                graph.BeginInvoke(action);
+            Control ctrl = graph;
+            while (ctrl != null && !ctrl.IsHandleCreated)
+                ctrl = ctrl.Parent;
+            if (ctrl != null)
+                ctrl.BeginInvoke(action);
             else
                 ThreadPool.QueueUserWorkItem(state => action());
         }
@@ -136,15 +147,21 @@ namespace BelsaVex
         {
             IntPtr ptr = Marshal.AllocHGlobal(data.Length * sizeof(double));
             Marshal.Copy(data, 0, ptr, data.Length);
-            memory.Add(ptr);
+            lock (sync)
+                memory.Add(ptr);
             return ptr;
         }
 
         private void FreeMemory()
         {
-            foreach (IntPtr ptr in memory)
+            IntPtr[] list;
+            lock (sync)
+            {
+                list = memory.ToArray();
+                memory.Clear();
+            }
+            foreach (IntPtr ptr in list)
                 Marshal.FreeHGlobal(ptr);
-            memory.Clear();
         }
     }
 }

@@ -64,6 +64,7 @@ public class PlayerTests
         var page = Gui.Field<T>(main, name);
         Gui.Field<TabControl>(main, "tabMain").SelectedTab = (TabPage)page.Parent;
         Gui.Field<TabControl>(page, "tabSignal").SelectedIndex = 1;
+        Assert.True(Gui.PumpUntil(() => page.IsHandleCreated));
         return page;
     }
 
