@@ -183,6 +183,7 @@ namespace BelsaVex
             this.numPacingDuration.TabIndex = 42;
             this.numPacingDuration.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numPacingDuration.Value = new decimal(new int[] { 20, 0, 0, 65536 });
+            this.numPacingDuration.ValueChanged += new System.EventHandler(this.onPacingDurationValueChanged);
             // 
             // numPacingAmplitude
             // 
@@ -194,6 +195,7 @@ namespace BelsaVex
             this.numPacingAmplitude.Size = new System.Drawing.Size(86, 23);
             this.numPacingAmplitude.TabIndex = 39;
             this.numPacingAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numPacingAmplitude.ValueChanged += new System.EventHandler(this.onPacingAmplitudeValueChanged);
             // 
             // labelPacingDuration
             // 
@@ -294,6 +296,7 @@ namespace BelsaVex
             this.numRespirationApnea.TabIndex = 29;
             this.numRespirationApnea.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numRespirationApnea.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numRespirationApnea.ValueChanged += new System.EventHandler(this.onRespirationApneaChanged);
             // 
             // _labelRespirationRateUnit
             // 
@@ -314,6 +317,7 @@ namespace BelsaVex
             this._checkRespirationApnea.Text = "Apnea Selection";
             this._checkRespirationApnea.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this._checkRespirationApnea.UseVisualStyleBackColor = true;
+            this._checkRespirationApnea.CheckedChanged += new System.EventHandler(this.onRespirationApneaChanged);
             // 
             // numRespirationFrequency
             // 
@@ -325,6 +329,7 @@ namespace BelsaVex
             this.numRespirationFrequency.TabIndex = 20;
             this.numRespirationFrequency.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numRespirationFrequency.Value = new decimal(new int[] { 10, 0, 0, 0 });
+            this.numRespirationFrequency.ValueChanged += new System.EventHandler(this.onRespirationFrequencyValueChanged);
             // 
             // numRespirationRatio
             // 
@@ -335,6 +340,7 @@ namespace BelsaVex
             this.numRespirationRatio.Size = new System.Drawing.Size(61, 23);
             this.numRespirationRatio.TabIndex = 27;
             this.numRespirationRatio.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numRespirationRatio.ValueChanged += new System.EventHandler(this.onRespirationRatioValueChanged);
             // 
             // _labelAmplitudeUnit
             // 
@@ -399,6 +405,7 @@ namespace BelsaVex
             this.comboRespirationBasicLevel.Name = "comboRespirationBasicLevel";
             this.comboRespirationBasicLevel.Size = new System.Drawing.Size(86, 23);
             this.comboRespirationBasicLevel.TabIndex = 23;
+            this.comboRespirationBasicLevel.SelectedIndexChanged += new System.EventHandler(this.onRespirationBasicLevelSelectedIndexChanged);
             // 
             // _labelRespirationBasicLevel
             // 
@@ -422,6 +429,7 @@ namespace BelsaVex
             this.numRespirationAmplitude.TabIndex = 50;
             this.numRespirationAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numRespirationAmplitude.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numRespirationAmplitude.ValueChanged += new System.EventHandler(this.onRespirationAmplitudeValueChanged);
             // 
             // checkRespirationEnable
             // 
@@ -464,6 +472,7 @@ namespace BelsaVex
             this.numPacingRate.TabIndex = 51;
             this.numPacingRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numPacingRate.Value = new decimal(new int[] { 30, 0, 0, 0 });
+            this.numPacingRate.ValueChanged += new System.EventHandler(this.onPacingRateValueChanged);
             // 
             // labelPacingRate
             // 
@@ -690,6 +699,7 @@ namespace BelsaVex
             this.comboNoiseFrequency.Name = "comboNoiseFrequency";
             this.comboNoiseFrequency.Size = new System.Drawing.Size(80, 23);
             this.comboNoiseFrequency.TabIndex = 5;
+            this.comboNoiseFrequency.SelectedIndexChanged += new System.EventHandler(this.onNoiseFrequencySelectedIndexChanged);
             // 
             // _label20
             // 
@@ -710,6 +720,7 @@ namespace BelsaVex
             this.numNoiseAmplitude.Size = new System.Drawing.Size(80, 23);
             this.numNoiseAmplitude.TabIndex = 1;
             this.numNoiseAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numNoiseAmplitude.ValueChanged += new System.EventHandler(this.onNoiseAmplitudeValueChanged);
             // 
             // labelNoiseFrequency
             // 
@@ -752,6 +763,7 @@ namespace BelsaVex
             this._radioElectrodeLeftArm.TabIndex = 30;
             this._radioElectrodeLeftArm.Text = "LA/L";
             this._radioElectrodeLeftArm.UseVisualStyleBackColor = true;
+            this._radioElectrodeLeftArm.CheckedChanged += new System.EventHandler(this.onElectrodeCheckedChanged);
             // 
             // _radioElectrodeRightArm
             // 
@@ -762,6 +774,7 @@ namespace BelsaVex
             this._radioElectrodeRightArm.TabIndex = 31;
             this._radioElectrodeRightArm.Text = "RA/R";
             this._radioElectrodeRightArm.UseVisualStyleBackColor = true;
+            this._radioElectrodeRightArm.CheckedChanged += new System.EventHandler(this.onElectrodeCheckedChanged);
             // 
             // groupTime
             // 
@@ -830,6 +843,7 @@ namespace BelsaVex
             this.numTimeQTInterval.TabIndex = 14;
             this.numTimeQTInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numTimeQTInterval.Value = new decimal(new int[] { 350, 0, 0, 0 });
+            this.numTimeQTInterval.ValueChanged += new System.EventHandler(this.onTimeQTIntervalValueChanged);
             // 
             // _label10
             // 
@@ -859,6 +873,7 @@ namespace BelsaVex
             this.numTimeQRSDuration.TabIndex = 5;
             this.numTimeQRSDuration.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numTimeQRSDuration.Value = new decimal(new int[] { 100, 0, 0, 0 });
+            this.numTimeQRSDuration.ValueChanged += new System.EventHandler(this.onTimeQRSDurationValueChanged);
             // 
             // numTimePRInterval
             // 
@@ -870,6 +885,7 @@ namespace BelsaVex
             this.numTimePRInterval.TabIndex = 11;
             this.numTimePRInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numTimePRInterval.Value = new decimal(new int[] { 160, 0, 0, 0 });
+            this.numTimePRInterval.ValueChanged += new System.EventHandler(this.onTimePRIntervalValueChanged);
             // 
             // groupVoltage
             // 

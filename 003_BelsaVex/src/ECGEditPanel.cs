@@ -276,6 +276,33 @@ namespace BelsaVex
         {
             // Index 0 is "Off".
             numNoiseAmplitude.Enabled = comboNoiseFrequency.SelectedIndex != 0;
+            ecgWaveform.NoiseFrequency = comboNoiseFrequency.SelectedIndex;
+        }
+
+        private void onNoiseAmplitudeValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.NoiseAmplitude = (double)numNoiseAmplitude.Value;
+        }
+
+        private void onTimeQRSDurationValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.QRSDuration = (int)numTimeQRSDuration.Value;
+        }
+
+        private void onTimePRIntervalValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.PRInterval = (int)numTimePRInterval.Value;
+        }
+
+        private void onTimeQTIntervalValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.QTInterval = (int)numTimeQTInterval.Value;
+        }
+
+        private void onElectrodeCheckedChanged(object sender, EventArgs e)
+        {
+            // RA is stored as 0 and LA as 255, as on the ECG page.
+            ecgWaveform.Electrode = _radioElectrodeRightArm.Checked ? 0x00 : 0xFF;
         }
 
         private void onPulseWidthValueChanged(object sender, EventArgs e)
@@ -343,6 +370,7 @@ namespace BelsaVex
         private void onPacingEnableCheckedChanged(object sender, EventArgs e)
         {
             _panelPacingSetting.Enabled = checkPacingEnable.Checked;
+            ecgWaveform.PacingEnabled = checkPacingEnable.Checked ? 1 : 0;
             if (checkPacingEnable.Checked)
             {
                 ecgWaveform.RespirationMode = 0;
@@ -353,11 +381,63 @@ namespace BelsaVex
         private void onRespirationEnableCheckedChanged(object sender, EventArgs e)
         {
             _panelRespirationSetting.Enabled = checkRespirationEnable.Checked;
+            // 128 marks respiration on, as on the ECG page.
+            ecgWaveform.RespirationMode = checkRespirationEnable.Checked ? 128 : 0;
             if (checkRespirationEnable.Checked)
             {
                 ecgWaveform.PacingEnabled = 0;
                 checkPacingEnable.Checked = false;
             }
+        }
+
+        // Each value has its own handler because SyncConfig reads every field after setting the
+        // controls before it. Units are those of ECGPacemakerForm and ECGRespirationForm.
+        private void onPacingAmplitudeValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.PacingAmplitude = (double)numPacingAmplitude.Value;
+        }
+
+        private void onPacingDurationValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.PacingDuration = (double)numPacingDuration.Value;
+        }
+
+        private void onPacingRateValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.PacingRate = (int)numPacingRate.Value;
+        }
+
+        private void onRespirationFrequencyValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.RespirationFrequency = (int)numRespirationFrequency.Value;
+        }
+
+        private void onRespirationAmplitudeValueChanged(object sender, EventArgs e)
+        {
+            // Stored as 1000 times the shown value.
+            ecgWaveform.RespirationAmplitude = (int)(decimal.Round(numRespirationAmplitude.Value, 1, MidpointRounding.AwayFromZero) * 1000);
+        }
+
+        private void onRespirationBasicLevelSelectedIndexChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.RespirationBaseline = int.Parse(comboRespirationBasicLevel.Text);
+        }
+
+        private void onRespirationRatioValueChanged(object sender, EventArgs e)
+        {
+            ecgWaveform.RespirationRatio = (int)numRespirationRatio.Value;
+        }
+
+        /// <summary>
+        /// An unchecked apnea box stores 0. SyncConfig checks the box before it sets the duration,
+        /// so checking keeps a stored duration and only an empty one takes the box's value.
+        /// </summary>
+        private void onRespirationApneaChanged(object sender, EventArgs e)
+        {
+            if (!_checkRespirationApnea.Checked)
+                ecgWaveform.RespirationApneaDuration = 0;
+            else if (sender == numRespirationApnea || ecgWaveform.RespirationApneaDuration == 0)
+                ecgWaveform.RespirationApneaDuration = (int)numRespirationApnea.Value;
         }
         #endregion
     }

@@ -151,6 +151,7 @@ namespace BelsaVex
             this.numBPM.TabIndex = 40;
             this.numBPM.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numBPM.Value = new decimal(new int[] { 60, 0, 0, 0 });
+            this.numBPM.ValueChanged += new System.EventHandler(this.onBPMValueChanged);
             // 
             // _labelPreviewBPM
             // 
@@ -189,6 +190,7 @@ namespace BelsaVex
             this.checkChannel1.Size = new System.Drawing.Size(15, 14);
             this.checkChannel1.TabIndex = 49;
             this.checkChannel1.UseVisualStyleBackColor = true;
+            this.checkChannel1.CheckedChanged += new System.EventHandler(this.onChannelCheckedChanged);
             // 
             // checkChannel2
             // 
@@ -198,6 +200,7 @@ namespace BelsaVex
             this.checkChannel2.Size = new System.Drawing.Size(15, 14);
             this.checkChannel2.TabIndex = 49;
             this.checkChannel2.UseVisualStyleBackColor = true;
+            this.checkChannel2.CheckedChanged += new System.EventHandler(this.onChannelCheckedChanged);
             // 
             // checkChannel3
             // 
@@ -207,6 +210,7 @@ namespace BelsaVex
             this.checkChannel3.Size = new System.Drawing.Size(15, 14);
             this.checkChannel3.TabIndex = 49;
             this.checkChannel3.UseVisualStyleBackColor = true;
+            this.checkChannel3.CheckedChanged += new System.EventHandler(this.onChannelCheckedChanged);
             // 
             // _groupChannel3
             // 
@@ -246,6 +250,7 @@ namespace BelsaVex
             this.comboChannel3Waveform.Name = "comboChannel3Waveform";
             this.comboChannel3Waveform.Size = new System.Drawing.Size(80, 23);
             this.comboChannel3Waveform.TabIndex = 34;
+            this.comboChannel3Waveform.SelectedIndexChanged += new System.EventHandler(this.onChannel3WaveformSelectedIndexChanged);
             // 
             // groupBoxEx2
             // 
@@ -301,6 +306,7 @@ namespace BelsaVex
             this.numChannel3VolDC.TabIndex = 7;
             this.numChannel3VolDC.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel3VolDC.Value = new decimal(new int[] { 625, 0, 0, 0 });
+            this.numChannel3VolDC.ValueChanged += new System.EventHandler(this.onChannel3DCValueChanged);
             // 
             // label4
             // 
@@ -330,6 +336,7 @@ namespace BelsaVex
             this.numChannel3PI.TabIndex = 9;
             this.numChannel3PI.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel3PI.Value = new decimal(new int[] { 2, 0, 0, 0 });
+            this.numChannel3PI.ValueChanged += new System.EventHandler(this.onChannel3PIValueChanged);
             // 
             // label6
             // 
@@ -369,6 +376,7 @@ namespace BelsaVex
             this.numChannel3VolDP.TabIndex = 11;
             this.numChannel3VolDP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel3VolDP.Value = new decimal(new int[] { 8, 0, 0, 0 });
+            this.numChannel3VolDP.ValueChanged += new System.EventHandler(this.onChannel3VoltageValueChanged);
             // 
             // label9
             // 
@@ -390,6 +398,7 @@ namespace BelsaVex
             this.numChannel3VolDN.TabIndex = 9;
             this.numChannel3VolDN.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel3VolDN.Value = new decimal(new int[] { 70, 0, 0, 65536 });
+            this.numChannel3VolDN.ValueChanged += new System.EventHandler(this.onChannel3VoltageValueChanged);
             // 
             // label10
             // 
@@ -411,6 +420,7 @@ namespace BelsaVex
             this.numChannel3VolSP.TabIndex = 7;
             this.numChannel3VolSP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numChannel3VolSP.Value = new decimal(new int[] { 125, 0, 0, 65536 });
+            this.numChannel3VolSP.ValueChanged += new System.EventHandler(this.onChannel3VoltageValueChanged);
             // 
             // label11
             // 

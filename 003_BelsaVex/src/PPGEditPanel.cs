@@ -280,7 +280,17 @@ namespace BelsaVex
         {
             // Amplitude has no effect while noise is off.
             numNoiseAmplitude.Enabled = comboNoiseFrequency.SelectedIndex != (int)PPGNoiseFrequency.Off;
+            // The inverse of Utils.SelectNoiseFrequency: the combo lists the values in ascending Hz.
+            channel1Waveform.NoiseFrequency = (int)noiseFrequencyComboOrder[comboNoiseFrequency.SelectedIndex];
         }
+
+        private static readonly PPGNoiseFrequency[] noiseFrequencyComboOrder =
+        {
+            PPGNoiseFrequency.Off, PPGNoiseFrequency._0_5Hz, PPGNoiseFrequency._1Hz, PPGNoiseFrequency._2Hz,
+            PPGNoiseFrequency._3Hz, PPGNoiseFrequency._5Hz, PPGNoiseFrequency._10Hz, PPGNoiseFrequency._25Hz,
+            PPGNoiseFrequency._50Hz, PPGNoiseFrequency._60Hz, PPGNoiseFrequency._100Hz, PPGNoiseFrequency._120Hz,
+            PPGNoiseFrequency._1KHz, PPGNoiseFrequency._5KHz, PPGNoiseFrequency.WhiteNoise,
+        };
 
         private void onChannel1NoiseAmplitudeValueChanged(object sender, EventArgs e)
         {
@@ -318,6 +328,56 @@ namespace BelsaVex
             channel2Waveform.VolDN = (double)numChannel2VolDN.Value;
             channel2Waveform.VolDP = (double)numChannel2VolDP.Value;
             numChannel2PI.SafeSetValue(numChannel2VolSP.Value / numChannel2VolDC.Value * 100);
+        }
+
+        private void onChannel3WaveformSelectedIndexChanged(object sender, EventArgs e)
+        {
+            channel3Waveform.WaveformType = comboChannel3Waveform.SelectedIndex;
+
+            bool enabled = comboChannel3Waveform.SelectedIndex == (int)PPGWaveType.PPGWave;
+            foreach (Control c in new Control[] { this.label10, this.label9, this.numChannel3VolDN, this.numChannel3VolDP })
+            {
+                c.Enabled = enabled;
+            }
+        }
+
+        private void onChannel3PIValueChanged(object sender, EventArgs e)
+        {
+            if (numChannel3PI.Value != numChannel3VolSP.Value / numChannel3VolDC.Value * 100)
+                numChannel3VolSP.SafeSetValue(numChannel3VolDC.Value * numChannel3PI.Value / 100);
+        }
+
+        private void onChannel3DCValueChanged(object sender, EventArgs e)
+        {
+            channel3Waveform.VolDC = (double)numChannel3VolDC.Value;
+            numChannel3PI.SafeSetValue(numChannel3VolSP.Value / numChannel3VolDC.Value * 100);
+        }
+
+        private void onChannel3VoltageValueChanged(object sender, EventArgs e)
+        {
+            channel3Waveform.VolSP = (double)numChannel3VolSP.Value;
+            channel3Waveform.VolDN = (double)numChannel3VolDN.Value;
+            channel3Waveform.VolDP = (double)numChannel3VolDP.Value;
+            numChannel3PI.SafeSetValue(numChannel3VolSP.Value / numChannel3VolDC.Value * 100);
+        }
+
+        private void onBPMValueChanged(object sender, EventArgs e)
+        {
+            // All channels run at the one BPM shown, as on the SpO2 page. Lowering the time maxima
+            // to the period clamps the time boxes, whose handler stores the clamped times.
+            int period = (int)(60000 / numBPM.Value);
+            channel1Waveform.TimePeriod = channel2Waveform.TimePeriod = channel3Waveform.TimePeriod = period;
+            channel1Waveform.Frequency = channel2Waveform.Frequency = channel3Waveform.Frequency = (double)numBPM.Value / 60;
+            numChannel1TimeDN.Maximum = numChannel1TimeDP.Maximum = numChannel1TimeSP.Maximum = period;
+        }
+
+        private void onChannelCheckedChanged(object sender, EventArgs e)
+        {
+            // The inverse of the constructor's check: a first Reserved character of '0' marks a
+            // channel off. A new array leaves a caller's waveform untouched.
+            channel1Waveform.Reserved = (checkChannel1.Checked ? "" : "0").PadRight(12, '\0').ToCharArray();
+            channel2Waveform.Reserved = (checkChannel2.Checked ? "" : "0").PadRight(12, '\0').ToCharArray();
+            channel3Waveform.Reserved = (checkChannel3.Checked ? "" : "0").PadRight(12, '\0').ToCharArray();
         }
 
         private void onSaveClick(object sender, EventArgs e)

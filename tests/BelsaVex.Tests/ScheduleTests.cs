@@ -103,9 +103,10 @@ public class ScheduleTests
         var editor = page.Controls.Find("panelSetting", false)[0].Controls.Cast<Control>().Single();
         ((NumericUpDown)editor.Controls.Find("numChannel1VolDC", true)[0]).Value = 1000;
         ((NumericUpDown)editor.Controls.Find("numChannel1PI", true)[0]).Value = 2.5M;
+        ((NumericUpDown)editor.Controls.Find("numBPM", true)[0]).Value = 90;
         ((Button)editor.Controls.Find("btnSave", true)[0]).PerformClick();
         var w = new PPGEditPanel(file).WaveformChannel1;
-        Assert.Equal(new[] { 1000.0, 25.0 }, new[] { w.VolDC, w.VolSP });
+        Assert.Equal(new[] { 1000.0, 25.0, 1.5 }, new[] { w.VolDC, w.VolSP, w.Frequency });
     }
 
     [Fact]
