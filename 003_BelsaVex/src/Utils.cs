@@ -277,12 +277,13 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// DC level = sample x gain + offset.
+        /// DC level = offset + gain x (sample - smallest sample), as the player dialog shows it.
         /// </summary>
         public static void MappingPPGLevelByFormula(ref WaveformRawData data, double gain, double offset)
         {
+            double min = System.Linq.Enumerable.Min(data.DC);
             for (int i = 0; i < data.DC.Length; i++)
-                data.DC[i] = data.DC[i] * gain + offset;
+                data.DC[i] = (data.DC[i] - min) * gain + offset;
         }
 
         /// <summary>

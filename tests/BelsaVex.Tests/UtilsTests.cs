@@ -48,7 +48,7 @@ namespace BelsaVex.Tests
         {
             var data = new WaveformRawData { DC = new double[] { 1, 2 } };
             Utils.MappingPPGLevelByFormula(ref data, 100, 50);
-            Assert.Equal(new double[] { 150, 250 }, data.DC);
+            Assert.Equal(new double[] { 50, 150 }, data.DC);   // offset + gain x (data - min)
 
             // The DUT reads 10 at level 100, 20 at 300 and 40 at 500; readings outside are held.
             var config = new DeviceConfig { pdCh2 = new double[] { 40, 10, 20 }, dc = new[] { 500, 100, 300 } };
