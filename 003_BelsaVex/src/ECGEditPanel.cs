@@ -239,7 +239,7 @@ namespace BelsaVex
 
         private void onImpedanceTestCheckedChanged(object sender, EventArgs e)
         {
-            ecgWaveform.Impedance = Convert.ToInt32(checkImpedanceTest.Checked);
+            ecgWaveform.Impedance = checkImpedanceTest.Checked ? 0x00 : 0xFF;
         }
 
         private void onWaveformSelectedIndexChanged(object sender, EventArgs e)
@@ -337,6 +337,7 @@ namespace BelsaVex
                 }
                 numDCOffset.Increment = 300;
             }
+            ecgWaveform.DCOffsetVariable = Convert.ToInt32(checkDCOffsetVariable.Checked);
         }
 
         /// <summary>

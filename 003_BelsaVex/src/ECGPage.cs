@@ -861,7 +861,7 @@ namespace BelsaVex
             else
                 HRS300.DeviceSetDCOffset(0);
 
-            HRS300.DeviceEnableImpedance(checkImpedanceTest.Checked ? ECGImpedanceEnable.On : ECGImpedanceEnable.Off);
+            HRS300.DeviceEnableImpedance(checkImpedanceTest.Checked ? ECGImpedanceEnable.Off : ECGImpedanceEnable.On);
             HRS300.DeviceEnablePacing((_checkPacemaker.Checked || checkDCOffsetVariable.Checked) ? ECGPacingEnable.On : ECGPacingEnable.Off);
             HRS300.DeviceEnableRespiration(_checkRespiration.Checked ? RespirationMode.Resistance : RespirationMode.Off);
         }
