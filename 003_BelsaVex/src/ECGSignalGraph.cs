@@ -138,7 +138,12 @@ namespace BelsaVex
 
             GraphPane.CurveList[0].AddPoint(time, ac + dc);
 
-            if (redraw)
+            // Mono's Invalidate is not thread-safe, so a call from the device thread is posted.
+            if (redraw && InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(Invalidate));
+            }
+            else if (redraw)
             {
                 Invalidate();
             }

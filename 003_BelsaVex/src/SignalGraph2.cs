@@ -348,7 +348,10 @@ namespace BelsaVex
             if ((int)(timeCurrent[curve] * 1000) > (int)_timeMax)
                 timeCurrent[curve] = 0;
 
-            if (redraw)
+            // Mono's Invalidate is not thread-safe, so a call from the device thread is posted.
+            if (redraw && InvokeRequired)
+                BeginInvoke(new MethodInvoker(Invalidate));
+            else if (redraw)
                 Invalidate();
 
             if (isRefresh)
