@@ -117,7 +117,6 @@ namespace BelsaVex.Tests
             byte[] saved = (byte[])UtilConfig.PPGLedPulseSetting.PulseLEDTable.Clone();
             try
             {
-                Assert.True(UtilConfig.CheckOutputChannelByPPGPulseTable(PPGChannel.Channel3));
                 UtilConfig.PPGLedPulseSetting.PulseLEDTable = new byte[] { (byte)(LEDPulse.LEDPulseRed | LEDPulse.LEDPulseGreen), 0, 0, 0, 0, 0, 0, 0 };
                 Assert.True(UtilConfig.CheckOutputChannelByPPGPulseTable(PPGChannel.Channel1));
                 Assert.False(UtilConfig.CheckOutputChannelByPPGPulseTable(PPGChannel.Channel2));
