@@ -25,6 +25,9 @@ static class Gui
                     main.Show();
                     PumpUntil(() => main.Connected);
                     body(main);
+                    // A modeless dialog (the assistant) would outlive the window and its page.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && !f.InvokeRequired).ToArray())
+                        f.Close();
                     main.Close();
                 }
             }
