@@ -279,7 +279,9 @@ namespace BelsaVex
             spo2TableWatcher.Renamed += (s, ev) => SpO2TableFolderFileRenamed?.Invoke(this, ev);
             spo2TableWatcher.EnableRaisingEvents = true;
 
-            HRS300.Init(connectedCB);
+            // Posted: during Load, Mono's InvokeRequired is still false on other threads, and the
+            // device's connect callback must reach this window's thread.
+            BeginInvoke(new MethodInvoker(() => HRS300.Init(connectedCB)));
         }
 
         private void onFormClosing(object sender, FormClosingEventArgs e)

@@ -114,6 +114,12 @@ namespace BelsaVex
 
 		public ScheduleListItem CreateScheduleItemByStandaloneMode(Mode mode)
 		{
+			// Items are controls: LoadSequence's thread has them built on the UI thread, as Mono's
+			// drawing is not thread-safe.
+			if (this.InvokeRequired)
+			{
+				return this.Invoke(new Func<Mode, ScheduleListItem>(this.CreateScheduleItemByStandaloneMode), new object[] { mode }) as ScheduleListItem;
+			}
 			ScheduleListItem scheduleListItem = null;
 			try
 			{
@@ -136,6 +142,10 @@ namespace BelsaVex
 
 		private ScheduleListItem CreateScheduleItemByFile(string filePath,bool updateLanguage=false)
 		{
+			if (this.InvokeRequired)
+			{
+				return this.Invoke(new Func<string, bool, ScheduleListItem>(this.CreateScheduleItemByFile), new object[] { filePath, updateLanguage }) as ScheduleListItem;
+			}
 			if (!File.Exists(filePath))
 			{
 				MessageBox.Show("Error: file not found - " + filePath, "Add", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -711,7 +721,11 @@ namespace BelsaVex
 				}
 				this.PlayCompleted();
 			}
-			this.Invalidate();
+			// Mono's Invalidate is not thread-safe, so a call from the item's thread is posted.
+			if (this.InvokeRequired)
+				this.BeginInvoke(new MethodInvoker(this.Invalidate));
+			else
+				this.Invalidate();
 		}
 
 		private void onMouseLeave(object sender, EventArgs e)
