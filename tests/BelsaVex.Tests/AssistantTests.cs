@@ -42,7 +42,8 @@ public class AssistantTests
             }
 
             Gui.Click(form, "btnStart");
-            Assert.True(Gui.PumpUntil(() => Gui.Field<Button>(form, "btnStart").Enabled && page.Outputting));
+            Assert.True(Gui.PumpUntil(() => Gui.Field<Button>(form, "btnStart").Enabled && page.Outputting),
+                "the test said: " + Gui.Field<Label>(form, "labelWait").Text);
             Assert.Contains(standard == 0 ? "completed" : "完成", Gui.Field<Label>(form, "labelWait").Text);
             Assert.Contains("10.4", Gui.Field<TextBox>(form, "textDescription").Text);
             var w = page.ECGWaveform;

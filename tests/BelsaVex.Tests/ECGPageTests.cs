@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,35 +10,56 @@ using BelsaVex;
 using Xunit;
 
 /// <summary>
-/// Runs the main window on its own STA thread and answers the modal dialogs a click opens.
+/// Runs the main window on the one STA thread that all GUI tests share, as the program has one UI
+/// thread (Mono's drawing keeps caches per thread), and answers the modal dialogs a click opens.
 /// </summary>
 static class Gui
 {
-    public static void Run(Action<MainForm> body)
+    static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+    static Gui()
     {
-        Exception error = null;
-        var thread = new Thread(() =>
-        {
-            try
-            {
-                using (var main = new MainForm())
-                {
-                    main.Show();
-                    PumpUntil(() => main.Connected);
-                    body(main);
-                    // A modeless dialog (the assistant) would outlive the window and its page.
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && !f.InvokeRequired).ToArray())
-                        f.Close();
-                    main.Close();
-                }
-            }
-            catch (Exception e) { error = e; }
-        });
+        var thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
-        Assert.True(thread.Join(120000), "GUI thread timed out");
+    }
+
+    static bool hung;
+
+    public static void OnUI(Action body)
+    {
+        Assert.False(hung, "an earlier test left the GUI thread hung");
+        Exception error = null;
+        var done = new ManualResetEventSlim();
+        work.Add(() =>
+        {
+            try { body(); }
+            catch (Exception e) { error = e; }
+            done.Set();
+        });
+        hung = !done.Wait(120000);
+        Assert.False(hung, "GUI thread timed out");
         if (error != null)
             ExceptionDispatchInfo.Capture(error).Throw();
+    }
+
+    public static void Run(Action<MainForm> body)
+    {
+        OnUI(() =>
+        {
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Assert.True(PumpUntil(() => main.Connected), "the device stand-in never connected");
+                body(main);
+                // A modeless dialog (the assistant) would outlive the window and its page.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToArray())
+                    f.Close();
+                main.Close();
+                // What the device threads still post reaches this window, not the next test's.
+                PumpUntil(() => false, 300);
+            }
+        });
     }
 
     public static T Field<T>(object o, string name) =>
@@ -49,7 +71,7 @@ static class Gui
         Application.DoEvents();
     }
 
-    public static bool PumpUntil(Func<bool> done, int ms = 5000)
+    public static bool PumpUntil(Func<bool> done, int ms = 15000)
     {
         var end = DateTime.Now.AddMilliseconds(ms);
         while (!done() && DateTime.Now < end)

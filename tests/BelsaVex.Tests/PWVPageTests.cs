@@ -160,7 +160,7 @@ public class PWVPageTests
                     {
                         if (page.Outputting && !seen.Contains(page.TimeDiffPeakValue)) seen.Add(page.TimeDiffPeakValue);
                         return seen.Count == 2;
-                    }, 9000);
+                    }, 14000);
                     f.Close();
                 }));
             main.StopAllOutputting();

@@ -13,8 +13,11 @@ public class ScheduleTests
     // LoadSequence reports its busy state through the main window.
     static ScheduleTests()
     {
-        if (MainForm.Instance == null)
-            new MainForm();
+        Gui.OnUI(() =>
+        {
+            if (MainForm.Instance == null)
+                new MainForm();
+        });
     }
 
     static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "schedule-tests")).FullName;
@@ -46,101 +49,116 @@ public class ScheduleTests
         return false;
     }
 
+    static ScheduleListBox PageList(MainForm main) =>
+        Gui.Field<ScheduleListBox>(Gui.Field<SchedulePage>(main, "schedulePage"), "scheduleListBox");
+
     static ScheduleListItem[] Items(ScheduleListBox list) =>
         Enumerable.Range(0, list.TaskCount()).Select(list.TaskItem).ToArray();
 
     [Fact]
     public void AddEachFileKind_GivesItsEntryAndEditor()
     {
-        var pwv = Path.Combine(Dir, "p.pwv");
-        PWVSetting.Save(pwv, UtilConfig.GetECGWaveformDefault(), UtilConfig.GetPPGWaveformDefault(), 120);
-        var spo = Path.Combine(Dir, "s.spo");
-        SPO2Setting.Save(spo, UtilConfig.GetPPGChannel1WaveformDefault(), UtilConfig.GetPPGChannel2WaveformDefault(), UtilConfig.GetPPGChannel3WaveformDefault());
-        var player = new PlayerOutputSetting { FilePath = "rec.txt", AC = 1.5 };
-        var raw = new[] { new PLAYER_WAVEFORM_SETTING { SampleRate = 500, AC = new[] { 0.0 }, DC = new[] { 0.0 } } };
-        var pecg = Path.Combine(Dir, "e.pecg");
-        ECGPlayerSetting.Save(pecg, new[] { player }, raw);
-        var ppwv = Path.Combine(Dir, "w.ppwv");
-        PWVPlayerSetting.Save(ppwv, new[] { player, player }, raw);
-        var pspo = Path.Combine(Dir, "o.pspo");
-        File.WriteAllText(pspo, "{\"Description\":\"SPO2Mode Player Configurations\",\"PlayerSettings\":[{\"FilePath\":\"rec.txt\"},null]}");
+        Gui.OnUI(() =>
+        {
+            var pwv = Path.Combine(Dir, "p.pwv");
+            PWVSetting.Save(pwv, UtilConfig.GetECGWaveformDefault(), UtilConfig.GetPPGWaveformDefault(), 120);
+            var spo = Path.Combine(Dir, "s.spo");
+            SPO2Setting.Save(spo, UtilConfig.GetPPGChannel1WaveformDefault(), UtilConfig.GetPPGChannel2WaveformDefault(), UtilConfig.GetPPGChannel3WaveformDefault());
+            var player = new PlayerOutputSetting { FilePath = "rec.txt", AC = 1.5 };
+            var raw = new[] { new PLAYER_WAVEFORM_SETTING { SampleRate = 500, AC = new[] { 0.0 }, DC = new[] { 0.0 } } };
+            var pecg = Path.Combine(Dir, "e.pecg");
+            ECGPlayerSetting.Save(pecg, new[] { player }, raw);
+            var ppwv = Path.Combine(Dir, "w.ppwv");
+            PWVPlayerSetting.Save(ppwv, new[] { player, player }, raw);
+            var pspo = Path.Combine(Dir, "o.pspo");
+            File.WriteAllText(pspo, "{\"Description\":\"SPO2Mode Player Configurations\",\"PlayerSettings\":[{\"FilePath\":\"rec.txt\"},null]}");
 
-        var list = new ScheduleListBox();
-        foreach (var f in new[] { EcgFile("e"), pwv, spo, PpgFile("g"), pecg, ppwv, pspo })
-            Assert.NotNull(list.AddScheduleItemByFile(f));
+            var list = new ScheduleListBox();
+            foreach (var f in new[] { EcgFile("e"), pwv, spo, PpgFile("g"), pecg, ppwv, pspo })
+                Assert.NotNull(list.AddScheduleItemByFile(f));
 
-        var items = Items(list);
-        Assert.Equal(new[] { "File - e (ECG)", "File - p (PWTT)", "File - s (SpO2)", "File - g (PPG)", "File - e (ECG-Player)", "File - w (PWTT-Player)", "File - o (SpO2-Player)" },
-            items.Select(i => i.ScheduleName));
-        Assert.Equal(new[] { typeof(ECGEditPanel), typeof(PWVEditPanel), typeof(SPO2EditPanel), typeof(PPGEditPanel), typeof(ECGPlayerEditPanel), typeof(PWVPlayerEditPanel), typeof(SPO2PlayerEditPanel) },
-            items.Select(i => i.SettingControl.GetType()));
-        Assert.Equal(120, ((PWVEditPanel)items[1].SettingControl).GetTimeDiffPeak());
-        Assert.Equal(6, list.SelectedIndex);
-        Assert.Equal(70, list.TotalTime);
+            var items = Items(list);
+            Assert.Equal(new[] { "File - e (ECG)", "File - p (PWTT)", "File - s (SpO2)", "File - g (PPG)", "File - e (ECG-Player)", "File - w (PWTT-Player)", "File - o (SpO2-Player)" },
+                items.Select(i => i.ScheduleName));
+            Assert.Equal(new[] { typeof(ECGEditPanel), typeof(PWVEditPanel), typeof(SPO2EditPanel), typeof(PPGEditPanel), typeof(ECGPlayerEditPanel), typeof(PWVPlayerEditPanel), typeof(SPO2PlayerEditPanel) },
+                items.Select(i => i.SettingControl.GetType()));
+            Assert.Equal(120, ((PWVEditPanel)items[1].SettingControl).GetTimeDiffPeak());
+            Assert.Equal(6, list.SelectedIndex);
+            Assert.Equal(70, list.TotalTime);
+        });
     }
 
     [Fact]
     public void EditInThePage_SavesBackToTheFile()
     {
-        var file = EcgFile("edit", 60);
-        var page = new SchedulePage();
-        var list = page.Controls.OfType<ScheduleListBox>().Single();
-        list.AddScheduleItemByFile(file);
-        var editor = page.Controls.Find("panelSetting", false)[0].Controls.Cast<Control>().Single();
-        var save = (Button)editor.Controls.Find("btnSave", false)[0];
-        Assert.True(save.Visible);
-        ((NumericUpDown)editor.Controls.Find("numBPM", true)[0]).Value = 90;
-        save.PerformClick();
-        Assert.Equal(90, (int)Math.Round(new ECGEditPanel(file).Waveform.Frequency * 60));
+        Gui.OnUI(() =>
+        {
+            var file = EcgFile("edit", 60);
+            var page = new SchedulePage();
+            var list = page.Controls.OfType<ScheduleListBox>().Single();
+            list.AddScheduleItemByFile(file);
+            var editor = page.Controls.Find("panelSetting", false)[0].Controls.Cast<Control>().Single();
+            var save = (Button)editor.Controls.Find("btnSave", false)[0];
+            Assert.True(save.Visible);
+            ((NumericUpDown)editor.Controls.Find("numBPM", true)[0]).Value = 90;
+            save.PerformClick();
+            Assert.Equal(90, (int)Math.Round(new ECGEditPanel(file).Waveform.Frequency * 60));
+        });
     }
 
     [Fact]
     public void PpgPanel_EditedDCAndPI_SurviveSaveAndReload()
     {
-        var file = PpgFile("pi");
-        var page = new SchedulePage();
-        page.Controls.OfType<ScheduleListBox>().Single().AddScheduleItemByFile(file);
-        var editor = page.Controls.Find("panelSetting", false)[0].Controls.Cast<Control>().Single();
-        ((NumericUpDown)editor.Controls.Find("numChannel1VolDC", true)[0]).Value = 1000;
-        ((NumericUpDown)editor.Controls.Find("numChannel1PI", true)[0]).Value = 2.5M;
-        ((NumericUpDown)editor.Controls.Find("numBPM", true)[0]).Value = 90;
-        ((Button)editor.Controls.Find("btnSave", true)[0]).PerformClick();
-        var w = new PPGEditPanel(file).WaveformChannel1;
-        Assert.Equal(new[] { 1000.0, 25.0, 1.5 }, new[] { w.VolDC, w.VolSP, w.Frequency });
+        Gui.OnUI(() =>
+        {
+            var file = PpgFile("pi");
+            var page = new SchedulePage();
+            page.Controls.OfType<ScheduleListBox>().Single().AddScheduleItemByFile(file);
+            var editor = page.Controls.Find("panelSetting", false)[0].Controls.Cast<Control>().Single();
+            ((NumericUpDown)editor.Controls.Find("numChannel1VolDC", true)[0]).Value = 1000;
+            ((NumericUpDown)editor.Controls.Find("numChannel1PI", true)[0]).Value = 2.5M;
+            ((NumericUpDown)editor.Controls.Find("numBPM", true)[0]).Value = 90;
+            ((Button)editor.Controls.Find("btnSave", true)[0]).PerformClick();
+            var w = new PPGEditPanel(file).WaveformChannel1;
+            Assert.Equal(new[] { 1000.0, 25.0, 1.5 }, new[] { w.VolDC, w.VolSP, w.Frequency });
+        });
     }
 
     [Fact]
     public void Run_SelectsEachItemInTurn_LoopsAndStops()
     {
-        HRS300.Init(null);
-        var list = new ScheduleListBox();
-        var a = list.AddScheduleItemByFile(EcgFile("a"));
-        var b = list.AddScheduleItemByFile(PpgFile("b"));
-        a.Duration = b.Duration = 1;
-        var selected = new List<object>();
-        list.SelectedIndexChanged += (s, e) => { lock (selected) selected.Add(s); };
-        int completed = 0;
-        list.PlayCompleted = () => completed++;
+        Gui.OnUI(() =>
+        {
+            HRS300.Init(null);
+            var list = new ScheduleListBox();
+            var a = list.AddScheduleItemByFile(EcgFile("a"));
+            var b = list.AddScheduleItemByFile(PpgFile("b"));
+            a.Duration = b.Duration = 1;
+            var selected = new List<object>();
+            list.SelectedIndexChanged += (s, e) => { lock (selected) selected.Add(s); };
+            int completed = 0;
+            list.PlayCompleted = () => completed++;
 
-        list.Play();
-        Assert.True(WaitFor(() => completed == 1));
-        Assert.Equal(new object[] { a, b }, selected);
-        Assert.True(a.Enabled && b.Enabled);
+            list.Play();
+            Assert.True(WaitFor(() => completed == 1));
+            Assert.Equal(new object[] { a, b }, selected);
+            Assert.True(a.Enabled && b.Enabled);
 
-        selected.Clear();
-        list.Looping = true;
-        list.Play();
-        Assert.True(WaitFor(() => selected.Count >= 3));
-        Assert.Equal(1, completed);
-        list.Stop();
-        Assert.True(WaitFor(() => completed == 2));
-        Assert.Equal(new object[] { a, b, a }, selected.Take(3));
+            selected.Clear();
+            list.Looping = true;
+            list.Play();
+            Assert.True(WaitFor(() => selected.Count >= 3));
+            Assert.Equal(1, completed);
+            list.Stop();
+            Assert.True(WaitFor(() => completed == 2));
+            Assert.Equal(new object[] { a, b, a }, selected.Take(3));
+        });
     }
 
     [Fact]
     public void Sequence_SavesAndLoadsKindsPathsAndDurations()
     {
-        // LoadSequence reports through the live main window, so it runs on its thread.
+        // As "Save As .seq" of the table editor: the main window loads it into its page.
         Gui.Run(main =>
         {
         var list = new ScheduleListBox();
@@ -151,8 +169,8 @@ public class ScheduleTests
         var seq = Path.Combine(Dir, "round.seq");
         list.SaveSequence(seq);
 
-        var loaded = new ScheduleListBox();
-        loaded.LoadSequence(seq);
+        main.SchedulePageLoadFile(seq);
+        var loaded = PageList(main);
         Assert.True(WaitFor(() => loaded.TaskCount() == 2));
         var items = Items(loaded);
         Assert.Equal(new[] { ecg, ppg }, items.Select(i => i.FilePath));
@@ -175,11 +193,10 @@ public class ScheduleTests
 
         Gui.Run(main =>
         {
-        var list = new ScheduleListBox();
-        list.LoadSequence(seq);
-        Form box = null;
-        Assert.True(WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Add")) != null));
-        box.Invoke(new MethodInvoker(box.Close));
+        string message = null;
+        Gui.Answer(() => main.SchedulePageLoadFile(seq), Gui.MessageBox(m => message = Gui.Field<string>(m, "msgbox_text")));
+        Assert.Contains(missing, message);
+        var list = PageList(main);
         Assert.True(WaitFor(() => list.TaskCount() == 1));
         Assert.Equal(ecg, list.TaskItem(0).FilePath);
         });

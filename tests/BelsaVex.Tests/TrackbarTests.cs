@@ -26,93 +26,105 @@ public class TrackbarTests
     [Fact]
     public void MultiTrackbar_RoundsBounds_ClampsItems_AndRaisesValueChangedOnlyOnChange()
     {
-        var t = new MultiTrackbar { DecimalPoint = 1 };
-        t.ThumbValues.Length = 2;
-        var senders = new List<object>();
-        t.ValueChanged += (s, e) => senders.Add(s);
+        Gui.OnUI(() =>
+        {
+            var t = new MultiTrackbar { DecimalPoint = 1 };
+            t.ThumbValues.Length = 2;
+            var senders = new List<object>();
+            t.ValueChanged += (s, e) => senders.Add(s);
 
-        t.Max = 10.26;
-        Assert.Equal(10.3, t.Max);
-        t.ThumbValues[0].Value = 50;        // above Max: clamped to the bound
-        t.ThumbValues[1].Value = 2.3456;    // in range: one more digit than DecimalPoint
-        Assert.Equal(new[] { 10.3, 2.35 }, new[] { t.ThumbValues[0].Value, t.ThumbValues[1].Value });
-        Assert.Equal(new object[] { t, t }, senders);
-        t.ThumbValues[1].Value = 2.35;
-        Assert.Equal(2, senders.Count);
+            t.Max = 10.26;
+            Assert.Equal(10.3, t.Max);
+            t.ThumbValues[0].Value = 50;        // above Max: clamped to the bound
+            t.ThumbValues[1].Value = 2.3456;    // in range: one more digit than DecimalPoint
+            Assert.Equal(new[] { 10.3, 2.35 }, new[] { t.ThumbValues[0].Value, t.ThumbValues[1].Value });
+            Assert.Equal(new object[] { t, t }, senders);
+            t.ThumbValues[1].Value = 2.35;
+            Assert.Equal(2, senders.Count);
 
-        t.Min = 2.44;                       // 2.4: the item below it is raised
-        t.Max = 5;                          // the item above it is pulled down
-        Assert.Equal(2.4, t.Min);
-        Assert.Equal(new[] { 5.0, 2.4 }, new[] { t.ThumbValues[0].Value, t.ThumbValues[1].Value });
-        Assert.Equal(4, senders.Count);
+            t.Min = 2.44;                       // 2.4: the item below it is raised
+            t.Max = 5;                          // the item above it is pulled down
+            Assert.Equal(2.4, t.Min);
+            Assert.Equal(new[] { 5.0, 2.4 }, new[] { t.ThumbValues[0].Value, t.ThumbValues[1].Value });
+            Assert.Equal(4, senders.Count);
+        });
     }
 
     [Fact]
     public void MultiTrackbar_ClickMovesTheNearestEnabledMarker()
     {
-        // Width 201, margin 10: value = (x - 10) * 100 / 181, so x 110 is 55.
-        var t = new Bar { Width = 201 };
-        t.ThumbValues.Length = 2;
-        t.ThumbValues[0].Value = 20;
-        t.ThumbValues[1].Value = 60;
-        t.Press(110);
-        Assert.Equal(new[] { 20.0, 55.0 }, new[] { t.ThumbValues[0].Value, t.ThumbValues[1].Value });
+        Gui.OnUI(() =>
+        {
+            // Width 201, margin 10: value = (x - 10) * 100 / 181, so x 110 is 55.
+            var t = new Bar { Width = 201 };
+            t.ThumbValues.Length = 2;
+            t.ThumbValues[0].Value = 20;
+            t.ThumbValues[1].Value = 60;
+            t.Press(110);
+            Assert.Equal(new[] { 20.0, 55.0 }, new[] { t.ThumbValues[0].Value, t.ThumbValues[1].Value });
 
-        t.ThumbValues[1].Enabled = false;
-        t.Press(110);
-        Assert.Equal(55.0, t.ThumbValues[0].Value);
+            t.ThumbValues[1].Enabled = false;
+            t.Press(110);
+            Assert.Equal(55.0, t.ThumbValues[0].Value);
+        });
     }
 
     [Fact]
     public void MultiRangeTrackbar_MaxRebalancesFromTheLastItem_WithOneValueChanged()
     {
-        var t = new MultiRangeTrackbar();
-        t.ThumbValues.Length = 2;
-        t.ThumbValues[0].Value = 30;
-        t.ThumbValues[1].Value = 50;
-        var senders = new List<object>();
-        t.ValueChanged += (s, e) => senders.Add(s);
+        Gui.OnUI(() =>
+        {
+            var t = new MultiRangeTrackbar();
+            t.ThumbValues.Length = 2;
+            t.ThumbValues[0].Value = 30;
+            t.ThumbValues[1].Value = 50;
+            var senders = new List<object>();
+            t.ValueChanged += (s, e) => senders.Add(s);
 
-        t.Max = 100.4;                      // rounded to 100; the shortfall goes to the last item
-        Assert.Equal(100, t.Max);
-        Assert.Equal(new[] { 30.0, 70.0 }, Items(t));
-        Assert.Equal(new object[] { null }, senders);
+            t.Max = 100.4;                      // rounded to 100; the shortfall goes to the last item
+            Assert.Equal(100, t.Max);
+            Assert.Equal(new[] { 30.0, 70.0 }, Items(t));
+            Assert.Equal(new object[] { null }, senders);
 
-        t.Max = 20;                         // the excess is taken from the last item, then the left
-        Assert.Equal(new[] { 20.0, 0.0 }, Items(t));
+            t.Max = 20;                         // the excess is taken from the last item, then the left
+            Assert.Equal(new[] { 20.0, 0.0 }, Items(t));
 
-        t.Min = 9.6;                        // 10: items below it are raised, each raising ValueChanged
-        Assert.Equal(10, t.Min);
-        Assert.Equal(new[] { 20.0, 10.0 }, Items(t));
-        Assert.Equal(new object[] { null, null, t }, senders);
+            t.Min = 9.6;                        // 10: items below it are raised, each raising ValueChanged
+            Assert.Equal(10, t.Min);
+            Assert.Equal(new[] { 20.0, 10.0 }, Items(t));
+            Assert.Equal(new object[] { null, null, t }, senders);
+        });
     }
 
     [Fact]
     public void MultiRangeTrackbar_DragPicksSeparatorByRunningSum_AndTrimsToMax()
     {
-        // Width 230, margin 15: value = (x - 15) / 2.
-        RangeBar Make()
+        Gui.OnUI(() =>
         {
-            var t = new RangeBar { Width = 230 };
-            t.ThumbValues.Length = 3;
-            t.ThumbValues[0].Value = 30;
-            t.ThumbValues[1].Value = 50;
-            t.ThumbValues[2].Value = 20;
-            return t;
-        }
+            // Width 230, margin 15: value = (x - 15) / 2.
+            RangeBar Make()
+            {
+                var t = new RangeBar { Width = 230 };
+                t.ThumbValues.Length = 3;
+                t.ThumbValues[0].Value = 30;
+                t.ThumbValues[1].Value = 50;
+                t.ThumbValues[2].Value = 20;
+                return t;
+            }
 
-        var a = Make();
-        int changes = 0;
-        a.ValueChanged += (s, e) => changes++;
-        a.Press(75);                        // 30: the first separator
-        a.Drag(195);                        // to 90: the items to the right are trimmed
-        Assert.Equal(new[] { 90.0, 10.0, 0.0 }, Items(a));
-        Assert.Equal(3, changes);
+            var a = Make();
+            int changes = 0;
+            a.ValueChanged += (s, e) => changes++;
+            a.Press(75);                        // 30: the first separator
+            a.Drag(195);                        // to 90: the items to the right are trimmed
+            Assert.Equal(new[] { 90.0, 10.0, 0.0 }, Items(a));
+            Assert.Equal(3, changes);
 
-        var b = Make();
-        b.Press(175);                       // 80 = 30 + 50: the second separator
-        b.Drag(195);                        // to 90: the second item ends there
-        Assert.Equal(new[] { 30.0, 60.0, 10.0 }, Items(b));
+            var b = Make();
+            b.Press(175);                       // 80 = 30 + 50: the second separator
+            b.Drag(195);                        // to 90: the second item ends there
+            Assert.Equal(new[] { 30.0, 60.0, 10.0 }, Items(b));
+        });
     }
 }
 
@@ -147,16 +159,19 @@ public class SharedTimingAndInputTests
     [Fact]
     public void SafeSetValue_ClampsIntoRange_AndRoundsToTheGivenDigits()
     {
-        var num = new NumericUpDown { Minimum = -5, Maximum = 5, DecimalPlaces = 2 };
-        ControlEx.SafeSetValue(num, 12);
-        Assert.Equal(5m, num.Value);
-        num.SafeSetValue(-7.5m, -1);
-        Assert.Equal(-5m, num.Value);
-        // The ECG page passes one digit more than the box shows, so R = 1.00 x 0.875 keeps 0.875.
-        ControlEx.SafeSetValue(num, 1.00m * 0.875m, num.DecimalPlaces + 1);
-        Assert.Equal(0.875m, num.Value);
-        num.SafeSetValue(0.87549m, 3);
-        Assert.Equal(0.875m, num.Value);
-        Assert.Equal(2, num.DecimalPlaces);
+        Gui.OnUI(() =>
+        {
+            var num = new NumericUpDown { Minimum = -5, Maximum = 5, DecimalPlaces = 2 };
+            ControlEx.SafeSetValue(num, 12);
+            Assert.Equal(5m, num.Value);
+            num.SafeSetValue(-7.5m, -1);
+            Assert.Equal(-5m, num.Value);
+            // The ECG page passes one digit more than the box shows, so R = 1.00 x 0.875 keeps 0.875.
+            ControlEx.SafeSetValue(num, 1.00m * 0.875m, num.DecimalPlaces + 1);
+            Assert.Equal(0.875m, num.Value);
+            num.SafeSetValue(0.87549m, 3);
+            Assert.Equal(0.875m, num.Value);
+            Assert.Equal(2, num.DecimalPlaces);
+        });
     }
 }
