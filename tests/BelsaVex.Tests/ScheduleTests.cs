@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using BelsaVex;
 using Xunit;
@@ -10,16 +9,6 @@ using Xunit;
 [Collection("MainForm")]
 public class ScheduleTests
 {
-    // LoadSequence reports its busy state through the main window.
-    static ScheduleTests()
-    {
-        Gui.OnUI(() =>
-        {
-            if (MainForm.Instance == null)
-                new MainForm();
-        });
-    }
-
     static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "schedule-tests")).FullName;
 
     static string EcgFile(string name, int bpm = 60)
@@ -36,17 +25,6 @@ public class ScheduleTests
         string file = Path.Combine(Dir, name + ".ppg");
         PPGAdvSetting.Save(file, UtilConfig.GetPPGChannel1WaveformDefault(), UtilConfig.GetPPGChannel2WaveformDefault(), UtilConfig.GetPPGChannel3WaveformDefault());
         return file;
-    }
-
-    static bool WaitFor(Func<bool> done, int ms = 10000)
-    {
-        for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
-        {
-            Application.DoEvents();
-            if (done())
-                return true;
-        }
-        return false;
     }
 
     static ScheduleListBox PageList(MainForm main) =>
@@ -140,17 +118,17 @@ public class ScheduleTests
             list.PlayCompleted = () => completed++;
 
             list.Play();
-            Assert.True(WaitFor(() => completed == 1));
+            Assert.True(Gui.PumpUntil(() => completed == 1, 10000));
             Assert.Equal(new object[] { a, b }, selected);
             Assert.True(a.Enabled && b.Enabled);
 
             selected.Clear();
             list.Looping = true;
             list.Play();
-            Assert.True(WaitFor(() => selected.Count >= 3));
+            Assert.True(Gui.PumpUntil(() => selected.Count >= 3, 10000));
             Assert.Equal(1, completed);
             list.Stop();
-            Assert.True(WaitFor(() => completed == 2));
+            Assert.True(Gui.PumpUntil(() => completed == 2, 10000));
             Assert.Equal(new object[] { a, b, a }, selected.Take(3));
         });
     }
@@ -171,7 +149,7 @@ public class ScheduleTests
 
         main.SchedulePageLoadFile(seq);
         var loaded = PageList(main);
-        Assert.True(WaitFor(() => loaded.TaskCount() == 2));
+        Assert.True(Gui.PumpUntil(() => loaded.TaskCount() == 2, 10000));
         var items = Items(loaded);
         Assert.Equal(new[] { ecg, ppg }, items.Select(i => i.FilePath));
         Assert.Equal(new[] { 5, 7 }, items.Select(i => i.Duration));
@@ -197,7 +175,7 @@ public class ScheduleTests
         Gui.Answer(() => main.SchedulePageLoadFile(seq), Gui.MessageBox(m => message = Gui.Field<string>(m, "msgbox_text")));
         Assert.Contains(missing, message);
         var list = PageList(main);
-        Assert.True(WaitFor(() => list.TaskCount() == 1));
+        Assert.True(Gui.PumpUntil(() => list.TaskCount() == 1, 10000));
         Assert.Equal(ecg, list.TaskItem(0).FilePath);
         });
     }
