@@ -256,38 +256,35 @@ namespace IxvoMex
             {
                 v -= values[i].Value;
             }
-            bool increased = v >= values[movingPin].Value;
             // Modifying is not set during a drag, so each item that changes raises ValueChanged
             // and a repaint.
             values[movingPin].Value = v;
-            if (increased)
+            // Modify values of the left if the sum is greater than max
+            double sum = 0;
+            double sum0 = 0;
+            // This walks left to right and trims any item that pushes the running total past
+            // max. For example, with max 100 and items 30, 50 and 20, dragging the first to 90
+            // gives 90, 10 and 0.
+            for (i = 0; i < values.Length; i++)
             {
-                // Modify values of the left if the sum is greater than max
-                double sum = 0;
-                double sum0 = 0;
-                // This walks left to right and trims any item that pushes the running total past
-                // max. For example, with max 100 and items 30, 50 and 20, dragging the first to 90
-                // gives 90, 10 and 0.
-                for (i = 0; i < values.Length; i++)
+                sum += values[i].Value;
+                if (sum > max)
                 {
-                    sum += values[i].Value;
-                    if (sum > max)
-                    {
-                        values[i].Value = max - sum0;
-                    }
-                    sum0 += values[i].Value;
+                    values[i].Value = max - sum0;
                 }
-                // If trimming left the total short, the last items take up the remainder.
-                if (sum0 < max)
+                sum0 += values[i].Value;
+            }
+            // If trimming or a leftward drag left the total short, the last items take up the
+            // remainder.
+            if (sum0 < max)
+            {
+                // Modify values of the right if the sum is less than max
+                double delta = max - sum0;
+                for (i = values.Length - 1; i >= 0 && delta != 0; i--)
                 {
-                    // Modify values of the right if the sum is less than max
-                    double delta = max - sum0;
-                    for (i = values.Length - 1; i >= 0 && delta != 0; i--)
-                    {
-                        v = values[i].Value;
-                        values[i].Value += delta;
-                        delta -= values[i].Value - v;
-                    }
+                    v = values[i].Value;
+                    values[i].Value += delta;
+                    delta -= values[i].Value - v;
                 }
             }
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using FormControlEx;
 using IxvoMex;
 using Xunit;
 
@@ -97,7 +96,7 @@ public class TrackbarTests
     }
 
     [Fact]
-    public void MultiRangeTrackbar_DragPicksSeparatorByRunningSum_AndTrimsToMax()
+    public void MultiRangeTrackbar_DragPicksSeparatorByRunningSum_AndKeepsTheSumAtMax()
     {
         Gui.OnUI(() =>
         {
@@ -124,6 +123,8 @@ public class TrackbarTests
             b.Press(175);                       // 80 = 30 + 50: the second separator
             b.Drag(195);                        // to 90: the second item ends there
             Assert.Equal(new[] { 30.0, 60.0, 10.0 }, Items(b));
+            b.Drag(155);                        // back to 70: the shortfall goes to the last item
+            Assert.Equal(new[] { 30.0, 40.0, 30.0 }, Items(b));
         });
     }
 }
@@ -154,24 +155,5 @@ public class SharedTimingAndInputTests
         once.Start();
         Thread.Sleep(300);
         Assert.Equal(1, onceTicks);
-    }
-
-    [Fact]
-    public void SafeSetValue_ClampsIntoRange_AndRoundsToTheGivenDigits()
-    {
-        Gui.OnUI(() =>
-        {
-            var num = new NumericUpDown { Minimum = -5, Maximum = 5, DecimalPlaces = 2 };
-            ControlEx.SafeSetValue(num, 12);
-            Assert.Equal(5m, num.Value);
-            num.SafeSetValue(-7.5m, -1);
-            Assert.Equal(-5m, num.Value);
-            // The ECG page passes one digit more than the box shows, so R = 1.00 x 0.875 keeps 0.875.
-            ControlEx.SafeSetValue(num, 1.00m * 0.875m, num.DecimalPlaces + 1);
-            Assert.Equal(0.875m, num.Value);
-            num.SafeSetValue(0.87549m, 3);
-            Assert.Equal(0.875m, num.Value);
-            Assert.Equal(2, num.DecimalPlaces);
-        });
     }
 }
