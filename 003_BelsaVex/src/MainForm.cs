@@ -301,13 +301,6 @@ namespace BelsaVex
                 page.onActive();
         }
 
-        private void onOpenScheduleClick(object sender, EventArgs e)
-        {
-            OpenFileDialog dlg = new OpenFileDialog() { Filter = "Auto Sequence File|*.seq" };
-            if (dlg.ShowDialog(this) == DialogResult.OK)
-                SchedulePageLoadFile(dlg.FileName);
-        }
-
         private void onExitClick(object sender, EventArgs e)
         {
             Close();

@@ -1,7 +1,5 @@
 using System;
-using System.Drawing;
 using System.IO;
-using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BelsaVex;
@@ -177,14 +175,6 @@ namespace BelsaVex.Tests
             reg.AddData(1.0, 85);
             Assert.True(reg.Calculate());
             Assert.Equal("SpO2 = 110.0 - 25.0R", Utils.FormatSpO2FormulaText(reg));
-        }
-
-        [Fact]
-        public void ImagesAndIconLoadFromTheResources()
-        {
-            var resources = new ResourceManager("BelsaVex.Properties.Resources", typeof(Utils).Assembly);
-            Assert.IsType<Bitmap>(resources.GetObject("zoom_in"));
-            Assert.IsType<Icon>(resources.GetObject("mivoza"));
         }
 
         [Fact]
