@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace BelsaVex
 {
     /// <summary>
@@ -30,6 +32,16 @@ namespace BelsaVex
 
         protected override bool IsPPGChannel(int channel) { return channel != 0; }
 
-        protected override void ResetGraph() { graph.ResetGraph(); }
+        /// <summary>
+        /// The page draws the PPG as AC + DC, so the PPG axis takes the range of the played PPG.
+        /// </summary>
+        protected override void ResetGraph()
+        {
+            graph.ResetGraph();
+            double[] ppg = Enumerable.Range(1, 3).Where(i => ChannelOutput(i) != null && RawData[i].IsValid)
+                .SelectMany(i => RawData[i].AC.Zip(RawData[i].DC, (ac, dc) => ac + dc)).ToArray();
+            if (ppg.Length > 0)
+                graph.SetY2Scale(ppg.Max(), ppg.Min());
+        }
     }
 }
