@@ -1089,8 +1089,9 @@ namespace BelsaVex
 			      Program.SetControlText(arrayCtrl[index], "" + finalDC);
 			    }
 
-			    HRS300.StopOutputWaveform();
+			    // Cleared first: the device reports the stop to this page's own callbacks.
 			    this.outputChannel = OutputChannel.None;
+			    HRS300.StopOutputWaveform();
 			}
 
       		this.btnSamplingChannel.Enabled = true;
@@ -1131,8 +1132,8 @@ namespace BelsaVex
             }
 		    if (this.outputChannel != OutputChannel.None)
 		    {
-		        HRS300.StopOutputWaveform();
 		        this.outputChannel = OutputChannel.None;
+		        HRS300.StopOutputWaveform();
 		    }
             this.btnSignalOutput.Text = Utils.GetCtrlText("Apply");
 			this.NotifyOutputStatusChanged();

@@ -104,7 +104,9 @@ namespace BelsaVex
         {
             if (id != run || !IsRunning)
                 return;
-            if (Loop)
+            // The data's end comes from the device's thread. A stop that StopOutputWaveform hands
+            // over on the UI thread is not looped, and is handled before its caller goes on.
+            if (Loop && !OnUIThread())
             {
                 Post(delegate
                 {
@@ -132,15 +134,29 @@ namespace BelsaVex
             });
         }
 
-        private void Post(MethodInvoker action)
+        private Control UIControl()
         {
             Control ctrl = graph;
             while (ctrl != null && !ctrl.IsHandleCreated)
                 ctrl = ctrl.Parent;
-            if (ctrl != null)
+            return ctrl;
+        }
+
+        private bool OnUIThread()
+        {
+            Control ctrl = UIControl();
+            return ctrl != null && !ctrl.InvokeRequired;
+        }
+
+        private void Post(MethodInvoker action)
+        {
+            Control ctrl = UIControl();
+            if (ctrl == null)
+                ThreadPool.QueueUserWorkItem(state => action());
+            else if (ctrl.InvokeRequired)
                 ctrl.BeginInvoke(action);
             else
-                ThreadPool.QueueUserWorkItem(state => action());
+                action();
         }
 
         private IntPtr Copy(double[] data)

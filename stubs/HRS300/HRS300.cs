@@ -13,9 +13,9 @@ namespace BelsaVex
 {
     public static class HRS300
     {
-        private class Run { public volatile bool Stop; public Thread Thread; }
+        private class Run { public volatile bool Stop; public Thread Thread; public int Ended; public Action End; }
         private class Feed { public OutputSignalCallback Cb; public Func<double, int> Ac; public int Dc; public double PeakMs; }
-        private class Item { public Feed[] Feeds; public double Ms; }
+        private class Item { public Feed[] Feeds; public double Ms; public int PerMs = 1; }
         private class Slot { public ModeType Type; public int TimeDiff; public ECG_WAVEFORM Ecg; public PPG_WAVEFORM[] Ppg = new PPG_WAVEFORM[3]; }
 
         private static readonly double[] ecgNoiseHz = { 0, 50, 60, 100, 120 };
@@ -168,7 +168,7 @@ namespace BelsaVex
 
         public static void AutoTestAddItemPlayRaw(int duration, string filePath)
         {
-            autoTest.Add(cb => new Item { Feeds = new[] { RawFeed(filePath, cb[0]) }, Ms = duration * 1000.0 });
+            autoTest.Add(cb => new Item { Feeds = new[] { RawFeed(filePath, cb[0]) }, Ms = duration * 1000.0, PerMs = 10 });
         }
 
         public static void AutoTestClear() { autoTest.Clear(); }
@@ -247,7 +247,14 @@ namespace BelsaVex
             Array.Clear(samplingCb, 0, samplingCb.Length);
         }
 
-        public static void StopOutputWaveform() { Halt(ref output); }
+        // A running output reports its end to its callbacks, as at its natural end, before the
+        // caller goes on.
+        public static void StopOutputWaveform()
+        {
+            Run r = Halt(ref output);
+            if (r != null && r.End != null)
+                r.End();
+        }
 
         // One period of samples: ECG in µV (mV × 1000), PPG in thousandths of the waveform's unit.
         public static int[] GetECGWaveform(ECG_WAVEFORM waveform) { return EcgData(waveform, 1); }
@@ -262,11 +269,11 @@ namespace BelsaVex
         public static int[] GetPPGWaveform(PPG_WAVEFORM waveform) { return PpgData(waveform, 1, true); }
         public static int[] GetPPGWaveformEx2(PPG_WAVEFORM waveform, int n) { return PpgData(waveform, n, true); }
 
-        // Outputs (device generator) and plays (computed stream) behave alike here.
-        public static bool OutputECG(ref ECG_WAVEFORM waveform, OutputSignalCallback cb) { return Start(EcgFeed(waveform, cb)); }
-        public static bool OutputECGAndPPG(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg, OutputSignalCallback cbECG, OutputSignalCallback cbPPG) { return Start(Pwv(timeDiff, ecg, cbECG, new[] { ppg }, cbPPG)); }
-        public static bool OutputECGAndPPGEx(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2) { return Start(Pwv(timeDiff, ecg, cbECG, new[] { ppg1, ppg2 }, cb1, cb2)); }
-        public static bool OutputECGAndPPG3(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, ref PPG_WAVEFORM ppg3, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2, OutputSignalCallback cb3) { return Start(Pwv(timeDiff, ecg, cbECG, new[] { ppg1, ppg2, ppg3 }, cb1, cb2, cb3)); }
+        // Outputs (device generator) report 1 sample per ms; plays (computed stream) 10.
+        public static bool OutputECG(ref ECG_WAVEFORM waveform, OutputSignalCallback cb) { return Start(1, EcgFeed(waveform, cb)); }
+        public static bool OutputECGAndPPG(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg, OutputSignalCallback cbECG, OutputSignalCallback cbPPG) { return Start(1, Pwv(timeDiff, ecg, cbECG, new[] { ppg }, cbPPG)); }
+        public static bool OutputECGAndPPGEx(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2) { return Start(1, Pwv(timeDiff, ecg, cbECG, new[] { ppg1, ppg2 }, cb1, cb2)); }
+        public static bool OutputECGAndPPG3(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, ref PPG_WAVEFORM ppg3, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2, OutputSignalCallback cb3) { return Start(1, Pwv(timeDiff, ecg, cbECG, new[] { ppg1, ppg2, ppg3 }, cb1, cb2, cb3)); }
 
         public static bool OutputFrequencyScan(ref FREQUENCY_SCAN scan, OutputSignalCallback cb)
         {
@@ -280,18 +287,18 @@ namespace BelsaVex
 
         public static bool OutputPPG(PPGChannel channel, ref PPG_WAVEFORM waveform, OutputSignalCallback cb)
         {
-            return channel >= PPGChannel.Channel1 && channel <= PPGChannel.Channel3 && Start(PpgFeed(waveform, cb, double.NaN));
+            return channel >= PPGChannel.Channel1 && channel <= PPGChannel.Channel3 && Start(1, PpgFeed(waveform, cb, double.NaN));
         }
 
-        public static bool OutputPPGEx(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null) { return Start(PpgFeed(w1, cb1, double.NaN), PpgFeed(w2, cb2, double.NaN)); }
-        public static bool OutputPPG3(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, ref PPG_WAVEFORM w3, OutputSignalCallback cb1, OutputSignalCallback cb2, OutputSignalCallback cb3) { return Start(PpgFeed(w1, cb1, double.NaN), PpgFeed(w2, cb2, double.NaN), PpgFeed(w3, cb3, double.NaN)); }
-        public static bool PlayECG(ref ECG_WAVEFORM waveform, OutputSignalCallback cb) { return OutputECG(ref waveform, cb); }
-        public static bool PlayECGAndPPG(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg, OutputSignalCallback cbECG, OutputSignalCallback cbPPG) { return OutputECGAndPPG(timeDiff, ref ecg, ref ppg, cbECG, cbPPG); }
-        public static bool PlayECGAndPPGEx(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2) { return OutputECGAndPPGEx(timeDiff, ref ecg, ref ppg1, ref ppg2, cbECG, cb1, cb2); }
-        public static bool PlayECGAndPPG3(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, ref PPG_WAVEFORM ppg3, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2, OutputSignalCallback cb3) { return OutputECGAndPPG3(timeDiff, ref ecg, ref ppg1, ref ppg2, ref ppg3, cbECG, cb1, cb2, cb3); }
-        public static bool PlayPPG(PPGChannel channel, ref PPG_WAVEFORM waveform, OutputSignalCallback cb) { return OutputPPG(channel, ref waveform, cb); }
-        public static bool PlayPPGEx(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null) { return OutputPPGEx(ref w1, ref w2, cb1, cb2); }
-        public static bool PlayPPG3(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, ref PPG_WAVEFORM w3, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null, OutputSignalCallback cb3 = null) { return OutputPPG3(ref w1, ref w2, ref w3, cb1, cb2, cb3); }
+        public static bool OutputPPGEx(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null) { return Start(1, PpgFeed(w1, cb1, double.NaN), PpgFeed(w2, cb2, double.NaN)); }
+        public static bool OutputPPG3(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, ref PPG_WAVEFORM w3, OutputSignalCallback cb1, OutputSignalCallback cb2, OutputSignalCallback cb3) { return Start(1, PpgFeed(w1, cb1, double.NaN), PpgFeed(w2, cb2, double.NaN), PpgFeed(w3, cb3, double.NaN)); }
+        public static bool PlayECG(ref ECG_WAVEFORM waveform, OutputSignalCallback cb) { return Start(10, EcgFeed(waveform, cb)); }
+        public static bool PlayECGAndPPG(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg, OutputSignalCallback cbECG, OutputSignalCallback cbPPG) { return Start(10, Pwv(timeDiff, ecg, cbECG, new[] { ppg }, cbPPG)); }
+        public static bool PlayECGAndPPGEx(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2) { return Start(10, Pwv(timeDiff, ecg, cbECG, new[] { ppg1, ppg2 }, cb1, cb2)); }
+        public static bool PlayECGAndPPG3(int timeDiff, ref ECG_WAVEFORM ecg, ref PPG_WAVEFORM ppg1, ref PPG_WAVEFORM ppg2, ref PPG_WAVEFORM ppg3, OutputSignalCallback cbECG, OutputSignalCallback cb1, OutputSignalCallback cb2, OutputSignalCallback cb3) { return Start(10, Pwv(timeDiff, ecg, cbECG, new[] { ppg1, ppg2, ppg3 }, cb1, cb2, cb3)); }
+        public static bool PlayPPG(PPGChannel channel, ref PPG_WAVEFORM waveform, OutputSignalCallback cb) { return channel >= PPGChannel.Channel1 && channel <= PPGChannel.Channel3 && Start(10, PpgFeed(waveform, cb, double.NaN)); }
+        public static bool PlayPPGEx(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null) { return Start(10, PpgFeed(w1, cb1, double.NaN), PpgFeed(w2, cb2, double.NaN)); }
+        public static bool PlayPPG3(ref PPG_WAVEFORM w1, ref PPG_WAVEFORM w2, ref PPG_WAVEFORM w3, OutputSignalCallback cb1 = null, OutputSignalCallback cb2 = null, OutputSignalCallback cb3 = null) { return Start(10, PpgFeed(w1, cb1, double.NaN), PpgFeed(w2, cb2, double.NaN), PpgFeed(w3, cb3, double.NaN)); }
 
         // Raw-data play (waveform players): each channel's AC and DC (mV at its SampleRate) sent in µV until the
         // longest channel ends, then the end marker; a shorter channel holds its last sample.
@@ -299,7 +306,7 @@ namespace BelsaVex
         {
             if (channels.Length == 0 || channels.Any(c => c.Size <= 0 || c.SampleRate <= 0))
                 return false;
-            return Start(false, false, new Item { Feeds = channels.Select(RawFeed).ToArray(), Ms = channels.Max(c => c.Size * 1000.0 / c.SampleRate) });
+            return Start(false, false, new Item { Feeds = channels.Select(RawFeed).ToArray(), Ms = channels.Max(c => c.Size * 1000.0 / c.SampleRate), PerMs = 10 });
         }
 
         // Standalone modes: three slots (mode 1 to 3) in the device's memory.
@@ -483,8 +490,9 @@ namespace BelsaVex
             return 0;
         }
 
-        // Output threads: samples at 1 kHz, sent in batches every 10 ms with time in seconds.
-        private static bool Start(params Feed[] feeds) { return Start(false, false, new Item { Feeds = feeds }); }
+        // Output threads: samples at 1 kHz (plays at 10 kHz), sent in batches every 10 ms with time in
+        // seconds.
+        private static bool Start(int perMs, params Feed[] feeds) { return Start(false, false, new Item { Feeds = feeds, PerMs = perMs }); }
 
         private static bool Start(bool loop, bool isAutoTest, params Item[] items)
         {
@@ -497,37 +505,46 @@ namespace BelsaVex
             if (silent)
                 return true;
             Stopwatch watch = Stopwatch.StartNew();
+            // k and start count tenths of a millisecond.
             long k = 0, start = 0;
             int index = 0;
             outputIsAutoTest = isAutoTest;
+            Run run = new Run();
+            // The end marker goes once to the first callback of the playing item.
+            run.End = () =>
+            {
+                if (Interlocked.Exchange(ref run.Ended, 1) == 0)
+                    items[Math.Min(index, items.Length - 1)].Feeds.First(f => f.Cb != null).Cb(k / 10000.0, int.MinValue, int.MinValue);
+            };
             output = Every(10, r =>
             {
-                for (long now = watch.ElapsedMilliseconds; k <= now && !r.Stop; k++)
+                for (long now = watch.ElapsedMilliseconds * 10; k <= now && !r.Stop; k++)
                 {
                     Item item = items[index];
-                    if (item.Ms > 0 && k - start >= item.Ms)
+                    if (item.Ms > 0 && k - start >= item.Ms * 10)
                     {
                         if (++index == items.Length && !loop)
                         {
                             r.Stop = true;
-                            item.Feeds.First(f => f.Cb != null).Cb(k / 1000.0, int.MinValue, int.MinValue);
+                            r.End();
                             return;
                         }
                         index %= items.Length;
                         start = k;
                         item = items[index];
                     }
-                    foreach (Feed f in item.Feeds)
-                        if (f.Cb != null)
-                            f.Cb(k / 1000.0, f.Ac(k - start), f.Dc);
+                    if ((k - start) % (10 / item.PerMs) == 0)
+                        foreach (Feed f in item.Feeds)
+                            if (f.Cb != null)
+                                f.Cb(k / 10000.0, f.Ac((k - start) / 10.0), f.Dc);
                 }
-            });
+            }, run);
             return true;
         }
 
-        private static Run Every(int ms, Action<Run> step)
+        private static Run Every(int ms, Action<Run> step, Run r = null)
         {
-            Run r = new Run();
+            r = r ?? new Run();
             r.Thread = new Thread(() =>
             {
                 while (!r.Stop)
@@ -541,14 +558,15 @@ namespace BelsaVex
             return r;
         }
 
-        private static void Halt(ref Run run)
+        private static Run Halt(ref Run run)
         {
             Run r = Interlocked.Exchange(ref run, null);
             if (r == null)
-                return;
+                return null;
             r.Stop = true;
             if (Thread.CurrentThread != r.Thread)
                 r.Thread.Join(200);
+            return r;
         }
 
         private static Feed Flat(OutputSignalCallback cb) { return new Feed { Cb = cb, Ac = t => 0 }; }

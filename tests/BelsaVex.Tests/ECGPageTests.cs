@@ -247,22 +247,32 @@ public class ECGPageTests
     }
 
     [Fact]
-    public void AutoHeartRate_PlaysEachCaseOnThePage_WhileItsDialogIsOpen()
+    public void AutoHeartRate_PlaysEachCaseOnThePage_AndThePageStopsAtTheEnd()
     {
         Gui.Run(main =>
         {
             var page = Page(main);
-            bool played = false;
+            bool played = false, ended = false;
             Gui.Answer(() => Gui.Click(page, "btnSignalAutoHeartRate"),
-                Gui.Step<ECGHeartRateTestForm>(f => Gui.Field<Button>(f, "btnStart").PerformClick()),
+                Gui.Step<ECGHeartRateTestForm>(f =>
+                {
+                    // One case of 5 s: the run ends at the timer's first tick.
+                    Gui.Click(f, "btnDeselectAll");
+                    foreach (string group in new[] { "checkHeartRate", "checkQRSAmplitude", "checkQRSDuration" })
+                        Gui.Field<CheckBox[]>(f, group)[0].Checked = true;
+                    Gui.Field<NumericUpDown>(f, "numInterval").Value = 5;
+                    Gui.Field<Button>(f, "btnStart").PerformClick();
+                }),
                 Gui.Step<ECGHeartRateTestForm>(f =>
                 {
                     played = Gui.PumpUntil(() => page.Outputting && page.OutputByPlayRawData);
+                    ended = Gui.PumpUntil(() => !page.Outputting, 9000);
                     f.Close();
                 }));
             Assert.True(played);
+            Assert.True(ended);
+            Assert.NotEqual("Stop", Gui.Field<Button>(page, "btnSignalOutputAll").Text);
             Assert.Equal(30, (int)Math.Round(page.ECGWaveform.Frequency * 60));
-            main.StopAllOutputting();
         });
     }
 

@@ -141,9 +141,10 @@ public class PWVPageTests
     }
 
     [Fact]
-    public void AutoPWTT_PlaysEachPeakDelayOnThePage()
+    public void AutoPWTT_PlaysEachPeakDelayOnThePage_AndThePageStopsAtTheEnd()
     {
         var seen = new System.Collections.Generic.List<int>();
+        bool ended = false;
         Gui.Run(main =>
         {
             var page = Page(main);
@@ -161,11 +162,12 @@ public class PWVPageTests
                         if (page.Outputting && !seen.Contains(page.TimeDiffPeakValue)) seen.Add(page.TimeDiffPeakValue);
                         return seen.Count == 2;
                     }, 14000);
+                    ended = Gui.PumpUntil(() => !page.Outputting, 9000);
                     f.Close();
                 }));
-            main.StopAllOutputting();
         });
         Assert.Equal(new[] { 100, 200 }, seen);
+        Assert.True(ended);
     }
 
     [Fact]

@@ -144,12 +144,17 @@ public class PlayerTests
             Assert.Equal(5, data[3].AC.Max() - data[3].AC.Min(), 6);
             Assert.All(data[3].DC, v => Assert.Equal(1000, v));
 
+            Gui.Field<RadioButton>(page, "_radioPlayerScale5000").Checked = true;
             Gui.Click(page, "btnPlayerOutput");
             Assert.True(Gui.PumpUntil(() => page.Outputting));
             var graph = Gui.Field<SignalGraph2>(page, "graphPlayerOutput");
             Assert.True(Gui.PumpUntil(() => graph.GraphPane.CurveList.Take(4).All(c => c.Points.Count > 5)));
+            double[] ppg = data.Skip(1).SelectMany(d => d.AC.Zip(d.DC, (ac, dc) => ac + dc)).ToArray();
+            Assert.Equal(new[] { ppg.Max(), ppg.Min() }, new[] { graph.GraphPane.Y2Axis.Scale.Max, graph.GraphPane.Y2Axis.Scale.Min });
             Assert.True(Gui.PumpUntil(() => !page.Outputting, 5000));
             Assert.NotEqual("Stop", Gui.Field<Button>(page, "btnPlayerOutput").Text);
+            // The 4 s file is drawn across 4000 ms of the graph's time axis.
+            Assert.InRange(graph.GraphPane.CurveList[0].Points[graph.GraphPane.CurveList[0].Points.Count - 1].X, 3900, 4100);
         });
         UtilConfig.PPGLedPulseSetting.PulseLEDTable[2] = 0;
     }
