@@ -247,17 +247,27 @@ namespace BelsaVex
 
         private void onChannel1PIValueChanged(object sender, EventArgs e)
         {
-            // PI is SP as a percent of DC, so a new PI sets SP at the same DC. The voltage handler
-            // writes the ratio back unchanged, which ends the exchange.
-            if (numChannel1PI.Value != numChannel1VolSP.Value / numChannel1VolDC.Value * 100)
-                numChannel1VolSP.SafeSetValue(numChannel1VolDC.Value * numChannel1PI.Value / 100);
+            SetSPFromPI(numChannel1PI, numChannel1VolSP, numChannel1VolDC);
+        }
+
+        // PI is SP as a percent of DC, so a new PI sets SP at the same DC. The voltage handler
+        // writes the ratio back unchanged, which ends the exchange.
+        private static void SetSPFromPI(NumericUpDown pi, NumericUpDown sp, NumericUpDown dc)
+        {
+            if (pi.Value != sp.Value / dc.Value * 100)
+                sp.SafeSetValue(dc.Value * pi.Value / 100);
+        }
+
+        private static void ShowPI(NumericUpDown pi, NumericUpDown sp, NumericUpDown dc)
+        {
+            pi.SafeSetValue(sp.Value / dc.Value * 100);
         }
 
         private void onChannel1DCValueChanged(object sender, EventArgs e)
         {
             channel1Waveform.VolDC = (double)numChannel1VolDC.Value;
             // A PI clamped to its range makes the PI handler move SP into it.
-            numChannel1PI.SafeSetValue(numChannel1VolSP.Value / numChannel1VolDC.Value * 100);
+            ShowPI(numChannel1PI, numChannel1VolSP, numChannel1VolDC);
         }
 
         private void onChannel1VoltageValueChanged(object sender, EventArgs e)
@@ -265,7 +275,7 @@ namespace BelsaVex
             channel1Waveform.VolSP = (double)numChannel1VolSP.Value;
             channel1Waveform.VolDN = (double)numChannel1VolDN.Value;
             channel1Waveform.VolDP = (double)numChannel1VolDP.Value;
-            numChannel1PI.SafeSetValue(numChannel1VolSP.Value / numChannel1VolDC.Value * 100);
+            ShowPI(numChannel1PI, numChannel1VolSP, numChannel1VolDC);
         }
 
         private void onChannel1TimeValueChanged(object sender, EventArgs e)
@@ -312,14 +322,13 @@ namespace BelsaVex
 
         private void onChannel2PIValueChanged(object sender, EventArgs e)
         {
-            if (numChannel2PI.Value != numChannel2VolSP.Value / numChannel2VolDC.Value * 100)
-                numChannel2VolSP.SafeSetValue(numChannel2VolDC.Value * numChannel2PI.Value / 100);
+            SetSPFromPI(numChannel2PI, numChannel2VolSP, numChannel2VolDC);
         }
 
         private void onChannel2DCValueChanged(object sender, EventArgs e)
         {
             channel2Waveform.VolDC = (double)numChannel2VolDC.Value;
-            numChannel2PI.SafeSetValue(numChannel2VolSP.Value / numChannel2VolDC.Value * 100);
+            ShowPI(numChannel2PI, numChannel2VolSP, numChannel2VolDC);
         }
 
         private void onChannel2VoltageValueChanged(object sender, EventArgs e)
@@ -327,7 +336,7 @@ namespace BelsaVex
             channel2Waveform.VolSP = (double)numChannel2VolSP.Value;
             channel2Waveform.VolDN = (double)numChannel2VolDN.Value;
             channel2Waveform.VolDP = (double)numChannel2VolDP.Value;
-            numChannel2PI.SafeSetValue(numChannel2VolSP.Value / numChannel2VolDC.Value * 100);
+            ShowPI(numChannel2PI, numChannel2VolSP, numChannel2VolDC);
         }
 
         private void onChannel3WaveformSelectedIndexChanged(object sender, EventArgs e)
@@ -343,14 +352,13 @@ namespace BelsaVex
 
         private void onChannel3PIValueChanged(object sender, EventArgs e)
         {
-            if (numChannel3PI.Value != numChannel3VolSP.Value / numChannel3VolDC.Value * 100)
-                numChannel3VolSP.SafeSetValue(numChannel3VolDC.Value * numChannel3PI.Value / 100);
+            SetSPFromPI(numChannel3PI, numChannel3VolSP, numChannel3VolDC);
         }
 
         private void onChannel3DCValueChanged(object sender, EventArgs e)
         {
             channel3Waveform.VolDC = (double)numChannel3VolDC.Value;
-            numChannel3PI.SafeSetValue(numChannel3VolSP.Value / numChannel3VolDC.Value * 100);
+            ShowPI(numChannel3PI, numChannel3VolSP, numChannel3VolDC);
         }
 
         private void onChannel3VoltageValueChanged(object sender, EventArgs e)
@@ -358,7 +366,7 @@ namespace BelsaVex
             channel3Waveform.VolSP = (double)numChannel3VolSP.Value;
             channel3Waveform.VolDN = (double)numChannel3VolDN.Value;
             channel3Waveform.VolDP = (double)numChannel3VolDP.Value;
-            numChannel3PI.SafeSetValue(numChannel3VolSP.Value / numChannel3VolDC.Value * 100);
+            ShowPI(numChannel3PI, numChannel3VolSP, numChannel3VolDC);
         }
 
         private void onBPMValueChanged(object sender, EventArgs e)
