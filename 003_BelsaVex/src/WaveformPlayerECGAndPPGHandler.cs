@@ -38,7 +38,7 @@ namespace BelsaVex
         protected override void ResetGraph()
         {
             graph.ResetGraph();
-            double[] ppg = Enumerable.Range(1, 3).Where(i => ChannelOutput(i) != null && RawData[i].IsValid)
+            double[] ppg = Enumerable.Range(1, 3).Where(Plays)
                 .SelectMany(i => RawData[i].AC.Zip(RawData[i].DC, (ac, dc) => ac + dc)).ToArray();
             if (ppg.Length > 0)
                 graph.SetY2Scale(ppg.Max(), ppg.Min());

@@ -68,6 +68,11 @@ namespace BelsaVex
 
         protected virtual bool IsPPGChannel(int channel) { return true; }
 
+        /// <summary>
+        /// A channel is played when the page has a callback for it and its data is valid.
+        /// </summary>
+        protected bool Plays(int channel) { return ChannelOutput(channel) != null && rawData[channel].IsValid; }
+
         protected virtual void ResetGraph() { }
 
         private bool Play(int id)
@@ -75,9 +80,9 @@ namespace BelsaVex
             List<PlayRawDataWrapper> list = new List<PlayRawDataWrapper>();
             for (int i = 0; i < rawData.Length; i++)
             {
-                OutputSignalCallback output = ChannelOutput(i);
-                if (output == null || !rawData[i].IsValid)
+                if (!Plays(i))
                     continue;
+                OutputSignalCallback output = ChannelOutput(i);
                 if (list.Count == 0)
                     endOutput = output;
                 SyncPulse sync = IsPPGChannel(i) && UtilConfig.PPGSettingSyncPulse ? SyncPulse.Sync : SyncPulse.SyncOff;
