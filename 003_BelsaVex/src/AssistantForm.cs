@@ -87,7 +87,7 @@ namespace BelsaVex
             if (!IsLicensed(AssistantStandard.IEC2_47_2012) && !IsLicensed(AssistantStandard.YY0885_2013) &&
                 !IsLicensed(AssistantStandard.YY9706_2_47_2021))
             {
-                AssistantActiveDlg activeDlg = new AssistantActiveDlg(true);
+                using AssistantActiveDlg activeDlg = new AssistantActiveDlg(true);
                 if (activeDlg.ShowDialog() == DialogResult.Cancel)
                 {
                     BeginInvoke(new Action(Close));
@@ -134,7 +134,7 @@ namespace BelsaVex
             // Without the standard's licence only its first test runs; the others ask for a key.
             if (!IsLicensed(testController.Standard) && comboTest.SelectedIndex != 0)
             {
-                AssistantActiveDlg activeDlg = new AssistantActiveDlg(false);
+                using AssistantActiveDlg activeDlg = new AssistantActiveDlg(false);
                 activeDlg.ShowDialog();
                 if (!IsLicensed(testController.Standard))
                     return;

@@ -1011,7 +1011,7 @@ namespace BelsaVex
 
         private void onSaveClick(object sender, EventArgs e)
         {
-            SettingSaveForm ssForm = new SettingSaveForm(ModeType.ECG, true);
+            using SettingSaveForm ssForm = new SettingSaveForm(ModeType.ECG, true);
 
             if (ssForm.ShowDialog() != DialogResult.OK)
                 return;
@@ -1046,7 +1046,7 @@ namespace BelsaVex
 
         private void onLoadClick(object sender, EventArgs e)
         {
-            SettingSaveForm ssForm = new SettingSaveForm(ModeType.ECG, false);
+            using SettingSaveForm ssForm = new SettingSaveForm(ModeType.ECG, false);
 
             if (ssForm.ShowDialog() != DialogResult.OK)
                 return;
@@ -1532,13 +1532,13 @@ namespace BelsaVex
 
         private void onRLDTestClick(object sender, EventArgs e)
         {
-            RLDTestForm form = new RLDTestForm();
+            using RLDTestForm form = new RLDTestForm();
             form.ShowDialog();
         }
 
         private void onDatabasePlayerClick(object sender, EventArgs e)
         {
-            ECGDatabasePlayer databasePlayer = new ECGDatabasePlayer();
+            using ECGDatabasePlayer databasePlayer = new ECGDatabasePlayer();
 
             if (databasePlayer.ShowDialog() != DialogResult.OK)
                 return;
@@ -1715,7 +1715,7 @@ namespace BelsaVex
 
         private void onPlayerLoadClick(object sender, EventArgs e)
         {
-            WaveformPlayerForm form = new WaveformPlayerForm(new[] { "ECG" },
+            using WaveformPlayerForm form = new WaveformPlayerForm(new[] { "ECG" },
                                                              new[] { Properties.Settings.Default.ECGPagePlayerFilePath },
                                                              new[] { false },
                                                              new[] { 0.0 },

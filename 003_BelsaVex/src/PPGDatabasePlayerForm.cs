@@ -212,7 +212,7 @@ namespace BelsaVex
 
         private void onActivateClick(object sender, EventArgs e)
         {
-            AssistantActiveDlg activeDlg = new AssistantActiveDlg(true);
+            using AssistantActiveDlg activeDlg = new AssistantActiveDlg(true);
             if (activeDlg.ShowDialog() == DialogResult.Cancel) return;
             if (AssistantLicence.SupportMivoZaDatabase)
             {
@@ -233,7 +233,7 @@ namespace BelsaVex
             // the whole dialog, and the flag is set only when the prompt is not cancelled.
             if (!AssistantLicence.SupportMivoZaDatabase && comboDatabase.SelectedIndex == 0 && !UtilConfig.PPGPromptActivate)
             {
-                AssistantActiveDlg activeDlg = new AssistantActiveDlg(true);
+                using AssistantActiveDlg activeDlg = new AssistantActiveDlg(true);
                 if (activeDlg.ShowDialog() == DialogResult.Cancel)
                 {
                     Close();

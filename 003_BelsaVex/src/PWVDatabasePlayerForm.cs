@@ -647,7 +647,7 @@ namespace BelsaVex {
 		}
 
 		private void onActivateClick(object sender, EventArgs e) {
-			AssistantActiveDlg dlg = new AssistantActiveDlg(true);
+			using AssistantActiveDlg dlg = new AssistantActiveDlg(true);
 			if(dlg.ShowDialog() == DialogResult.Cancel) {
 				return;
 			}
@@ -683,7 +683,7 @@ namespace BelsaVex {
 			// Declining the prompt closes the dialog. Accepting it sets the flag so the prompt
 			// does not appear again.
 			if(!AssistantLicence.SupportMivoZaDatabase && comboDatabase.SelectedIndex == 1 && !UtilConfig.PWVPromptActivate) {
-				AssistantActiveDlg dlg = new AssistantActiveDlg(true);
+				using AssistantActiveDlg dlg = new AssistantActiveDlg(true);
 				if(dlg.ShowDialog() == DialogResult.Cancel) {
 					this.Close();
 					return;

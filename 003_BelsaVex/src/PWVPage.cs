@@ -1385,7 +1385,7 @@ namespace BelsaVex {
 		/// onStopPlaying abort that thread if it is still running.
 		/// </summary>
 		void onSaveClick(object sender, EventArgs e) {
-			SettingSaveForm form = new SettingSaveForm(PageModeType, true);
+			using SettingSaveForm form = new SettingSaveForm(PageModeType, true);
 			DialogResult result = form.ShowDialog();
 
 			if (result != DialogResult.OK)
@@ -1437,7 +1437,7 @@ namespace BelsaVex {
 		/// `this.` marks the fields.
 		/// </summary>
 		void onLoadClick(object sender, EventArgs e) {
-			SettingSaveForm form = new SettingSaveForm(PageModeType, false);
+			using SettingSaveForm form = new SettingSaveForm(PageModeType, false);
 			DialogResult result = form.ShowDialog();
 
 			if (result != DialogResult.OK)
@@ -1806,6 +1806,7 @@ namespace BelsaVex {
 			}
 			form.SaveHandler = new WaveformPlayerSaveHandler(PWVPlayerSetting.Save);
 			form.LoadHandler = new WaveformPlayerLoadHandler(PWVPlayerSetting.Load);
+			using WaveformPlayerForm playerForm = form;
 			DialogResult result = form.ShowDialog();
 			if (result != DialogResult.OK)
 				return;
@@ -1914,7 +1915,7 @@ namespace BelsaVex {
 			double[] ac = { ppgWaveform[0].VolSP, ppgWaveform[1].VolSP, ppgWaveform[2].VolSP };
 			double[] dc = { ppgWaveform[0].VolDC, ppgWaveform[1].VolDC, ppgWaveform[2].VolDC };
 
-			PWVDatabasePlayerForm form = new PWVDatabasePlayerForm(ref dbPlayerHandler);
+			using PWVDatabasePlayerForm form = new PWVDatabasePlayerForm(ref dbPlayerHandler);
 			form.AC = ac;
 			form.DC = dc;
 			DialogResult result = form.ShowDialog();

@@ -1495,7 +1495,8 @@ namespace BelsaVex
         var arrayList = new ArrayList();
         foreach (var obj in this.comboFileList.Items)
           arrayList.Add(obj.ToString());
-        new SPO2TableGenerationForm((string[])arrayList.ToArray(typeof (string)), this.channelWaveform[0], this.comboFileList.SelectedIndex) { Degree = 2, SuggestedWaveform = this.channelStableWaveform }.ShowDialog();
+        using var form = new SPO2TableGenerationForm((string[])arrayList.ToArray(typeof (string)), this.channelWaveform[0], this.comboFileList.SelectedIndex) { Degree = 2, SuggestedWaveform = this.channelStableWaveform };
+        form.ShowDialog();
       }
 
 	    private void onFileSelectedIndexChanged(object sender, EventArgs e)

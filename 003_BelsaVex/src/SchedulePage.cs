@@ -99,7 +99,7 @@ namespace BelsaVex
         /// </summary>
         private void onAddClick(object sender, EventArgs e)
         {
-            SettingSaveForm form = new SettingSaveForm(false, true, true);
+            using SettingSaveForm form = new SettingSaveForm(false, true, true);
             form.Text = "Add";
             if (form.ShowDialog() != DialogResult.OK)
             {

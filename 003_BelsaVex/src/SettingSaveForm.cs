@@ -335,7 +335,7 @@ namespace BelsaVex
                 // re-enters this handler and restores the enabled states.
                 if (!AssistantLicence.SupportWaveformRawData)
                 {
-                    AssistantActiveDlg dlg = new AssistantActiveDlg(true)
+                    using AssistantActiveDlg dlg = new AssistantActiveDlg(true)
                     {
                         TrialEnabled = false,
                     };

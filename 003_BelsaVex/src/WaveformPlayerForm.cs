@@ -651,7 +651,7 @@ namespace BelsaVex
         /// </summary>
         private int AddDeviceConfig()
         {
-            UserDeviceCalibration calibration = new UserDeviceCalibration(SelectedPPGChannel, "");
+            using UserDeviceCalibration calibration = new UserDeviceCalibration(SelectedPPGChannel, "");
 
             if (calibration.ShowDialog() != DialogResult.OK)
             {
@@ -1098,7 +1098,7 @@ namespace BelsaVex
                 HRS300.WriteLEDPulseGroupSetting(ref para);
             }
 
-            UserDeviceCalibration calibration = new UserDeviceCalibration(
+            using UserDeviceCalibration calibration = new UserDeviceCalibration(
             SelectedPPGChannel, this.comboDeviceConfig.Text);
 
             if (calibration.ShowDialog() == DialogResult.OK)

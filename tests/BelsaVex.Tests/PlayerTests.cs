@@ -77,15 +77,18 @@ public class PlayerTests
             var page = PlayerTab<ECGPage>(main, "ecgPage");
             var handler = Gui.Field<WaveformPlayerECGHandler>(page, "waveformPlayerHandler");
             var play = Gui.Field<Button>(page, "btnPlayerOutput");
+            WaveformPlayerForm dialog = null;
 
             Gui.Answer(() => Gui.Click(page, "btnPlayerLoad"), Open(0, file).Concat(new[] {
                 Gui.Step<WaveformPlayerForm>(f =>
                 {
+                    dialog = f;
                     Assert.Equal("ECG", Gui.Field<ComboBox>(f, "comboOutputLead").Text);
                     Gui.Field<NumericUpDown>(f, "numStart").Value = 1;
                     Gui.Field<NumericUpDown>(f, "numLength").Value = 1;
                     Gui.Field<Button>(f, "btnOK").PerformClick();
                 }) }).ToArray());
+            Assert.True(dialog.IsDisposed);
             Assert.Equal(500, handler.RawData[0].AC.Length);
             Assert.Equal(Math.Sin(Math.PI * 2), handler.RawData[0].AC[0], 3);
             Assert.True(play.Enabled);

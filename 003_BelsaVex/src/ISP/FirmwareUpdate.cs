@@ -82,7 +82,7 @@ namespace ISP
 
             MainForm.Instance.ResetUSB();
 
-            MivoZa.UpdateFWDlg frmUpdate = new MivoZa.UpdateFWDlg(HRS300.UpdateFwBurnBinFile);
+            using MivoZa.UpdateFWDlg frmUpdate = new MivoZa.UpdateFWDlg(HRS300.UpdateFwBurnBinFile);
             if (frmUpdate.ShowDialog() != DialogResult.OK)
             {
                 MainForm.Instance.ReconnectUSB();
