@@ -309,6 +309,7 @@ namespace BelsaVex
         private void onStopAllClick(object sender, EventArgs e)
         {
             StopAllOutputting();
+            schedulePage.Stop();
         }
 
         private void onPPGInvertedCheckedChanged(object sender, EventArgs e)

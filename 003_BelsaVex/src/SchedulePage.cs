@@ -28,6 +28,11 @@ namespace BelsaVex
             scheduleListBox.LoadSequence(path);
         }
 
+        public void Stop()
+        {
+            scheduleListBox.Stop();
+        }
+
         public void OnConnected()
         {
             scheduleListBox.OnConnected();
@@ -157,6 +162,7 @@ namespace BelsaVex
             {
                 return;
             }
+            MainForm.Instance.StopAllOutputting();
             SetPlaying(true);
             scheduleListBox.Play();
         }

@@ -134,6 +134,39 @@ public class ScheduleTests
     }
 
     [Fact]
+    public void PageStart_StopsThePagesOutputFirst_AndStopAllOutputEndsTheRun()
+    {
+        Gui.Run(main =>
+        {
+            var ecg = Gui.Field<ECGPage>(main, "ecgPage");
+            var page = Gui.Field<SchedulePage>(main, "schedulePage");
+            var start = Gui.Field<Button>(page, "btnPlay");
+            var list = PageList(main);
+            list.Clear();
+            var a = list.AddScheduleItemByFile(EcgFile("a"));
+            var b = list.AddScheduleItemByFile(EcgFile("b", 90));
+            a.Duration = b.Duration = 1;
+            var selected = new List<object>();
+            list.SelectedIndexChanged += (s, e) => { lock (selected) selected.Add(s); };
+
+            Gui.Click(ecg, "btnSignalOutputAll");
+            Assert.True(Gui.PumpUntil(() => ecg.Outputting));
+            Gui.Field<TabControl>(main, "tabMain").SelectedTab = Gui.Field<TabPage>(main, "tabPageSchedule");
+            Gui.Click(page, "btnPlay");
+            Assert.False(ecg.Outputting);
+            Assert.Equal("Stop", start.Text);
+            Assert.True(Gui.PumpUntil(() => start.Text == "Start", 10000));
+            Assert.Equal(new object[] { a, b }, selected);
+
+            a.Duration = b.Duration = 60;
+            Gui.Click(page, "btnPlay");
+            Gui.Field<ToolStripMenuItem>(main, "menuDeviceStopAll").PerformClick();
+            Assert.True(Gui.PumpUntil(() => start.Text == "Start", 10000));
+            list.Clear();
+        });
+    }
+
+    [Fact]
     public void Sequence_SavesAndLoadsKindsPathsAndDurations()
     {
         // As "Save As .seq" of the table editor: the main window loads it into its page.
