@@ -431,7 +431,7 @@ namespace IxvoMex
 				val = (e.X - margin) * (Max - Min) / (this.Width - margin * 2) + Min;
 			}
 			// Only enabled items closer than the full span can be chosen, and ties go to the
-			// lowest index. If none qualifies, item 0 is moved.
+			// lowest index. If none qualifies, item 0 is moved when it is enabled.
 			double min = Max - Min;
 			for (int i = 0; i < values.Length; i++)
 			{
@@ -452,6 +452,7 @@ namespace IxvoMex
 		{
 			// Only a held left button moves a marker.
 			if (e.Button != System.Windows.Forms.MouseButtons.Left) return;
+			if (!values[movingPin].Enabled) return;
 
 			double val;
 			if (Vertical)
