@@ -556,6 +556,7 @@ namespace BelsaVex
                 DC[i_sample] = 0.0;
             }
             ////finished, close  
+            WFDB.FreeHeader(fieldPtr);
             DialogResult = DialogResult.OK;
             // DialogResult is set before closing so the caller can read Signal, DC and SampleRate.
             Close();
