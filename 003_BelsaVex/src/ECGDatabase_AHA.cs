@@ -29,7 +29,7 @@ namespace BelsaVex
                 ArrayList list = new ArrayList();
                 // Ids are a two-digit group prefix followed by 01 to 10, for example "1101" to
                 // "1110". That gives 80 ids, and 78 after the two removals below.
-                string[] a = new string[] { "11", "21", "31", "41", "50", "61", "71", "81" };
+                string[] a = new string[] { "11", "21", "31", "41", "51", "61", "71", "81" };
                 string[] b = new string[] { "01", "02", "03", "04", "05", "06", "07", "08", "09", "10" };
                 foreach (string t in a)
                 {
