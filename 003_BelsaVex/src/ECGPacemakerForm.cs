@@ -105,6 +105,7 @@ namespace BelsaVex
             }
 
             while ((int)(value * 1000) % 25 != 0) value += step;
+            value = Math.Max(value, numPacingDuration.Minimum);
 
             // prePacingDuration is assigned first, so the ValueChanged this raises sees no change
             // and keeps the value.
