@@ -286,6 +286,8 @@ namespace BelsaVex
 
             if (IsECGWaveType)
                 numVoltageAmplitude.Value = (decimal)waveform.Amplitude;
+            else if (comboWaveform.SelectedIndex >= 3)
+                numVoltageAmplitude3.Value = (decimal)waveform.Amplitude;
             else
                 numVoltageAmplitude2.Value = (decimal)waveform.Amplitude;
 
