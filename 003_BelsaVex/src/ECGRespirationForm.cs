@@ -40,7 +40,7 @@ namespace BelsaVex
 			double respVal = (double)ecgWaveform.RespirationAmplitude / 1000;
 			respVal = Math.Min(5, Math.Max(1, respVal));
 			this.numRespirationAmplitude.Value = (decimal)respVal;
-			this.numRespirationFrequency.Value = ecgWaveform.RespirationFrequency;
+			this.numRespirationFrequency.SafeSetValue(ecgWaveform.RespirationFrequency);
 			// Only 1000, 1500 and 2000 have their own entry. Any other baseline selects index 1.
 			switch(ecgWaveform.RespirationBaseline)
 			{
