@@ -100,7 +100,6 @@ namespace BelsaVex
 		/// </summary>
 		public void ResetGraph() {
 			GraphPane.CurveList[0].Clear();
-			GraphPane.CurveList[1].Clear();
 
 			// 清除繪圖區
 			Invalidate();
