@@ -23,8 +23,9 @@ namespace MivoZa
                 //Getting the Web Response.
                 HttpWebResponse response = request.GetResponse() as HttpWebResponse;
                 //Returns TRUE if the Status code == 200
+                HttpStatusCode status = response.StatusCode;
                 response.Close();
-                return (response.StatusCode == HttpStatusCode.OK);
+                return (status == HttpStatusCode.OK);
             }
             catch
             {
