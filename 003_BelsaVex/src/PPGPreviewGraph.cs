@@ -236,8 +236,8 @@ namespace BelsaVex
                 return;
             }
             // The dashed line runs from the curve point straight down to Y = 0.
-            PointF ptStart = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][startPos + x], CoordType.PaneFraction);
-            PointF pt = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][startPos + x].X, 0), CoordType.PaneFraction);
+            PointF ptStart = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][startPos + x], CoordType.AxisXYScale);
+            PointF pt = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][startPos + x].X, 0), CoordType.AxisXYScale);
             g.DrawLine(this.dashPen, ptStart, pt);
 
             if(label != "")
@@ -273,8 +273,8 @@ namespace BelsaVex
             {
                 return;
             }
-            PointF ptStart = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][startPos + start].X, 0), CoordType.PaneFraction);
-            PointF ptEnd = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][startPos + end].X, 0), CoordType.PaneFraction);
+            PointF ptStart = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][startPos + start].X, 0), CoordType.AxisXYScale);
+            PointF ptEnd = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][startPos + end].X, 0), CoordType.AxisXYScale);
 
             SizeF sz = g.MeasureString(label, this.fontLabel);
             PointF ptText = new PointF((ptStart.X + ptEnd.X - sz.Width) / 2, ptStart.Y - sz.Height);
@@ -333,7 +333,7 @@ namespace BelsaVex
                     continue;
                 }
 
-                PointF pt = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][this.ExtLength + (int)this.Items[i].X], CoordType.PaneFraction);
+                PointF pt = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][this.ExtLength + (int)this.Items[i].X], CoordType.AxisXYScale);
                 if(rect.Contains(pt))
                 {
                     this.Items[i].Active = true;
@@ -453,7 +453,7 @@ namespace BelsaVex
                 try
                 {
                     int X = (int)this.Items[i].X;
-                    PointF pt = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][this.ExtLength + X], CoordType.PaneFraction);
+                    PointF pt = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][this.ExtLength + X], CoordType.AxisXYScale);
                     RectangleF rect = new RectangleF(pt.X - 3, pt.Y - 3, 6, 6);
                     // An active handle is filled, and idle handles are outlined.
                     if (this.Items[i].Active)
