@@ -14,6 +14,7 @@ namespace BelsaVex
         private double[] lastData = new double[3];
         private double _timeMax;
         private PPGStatusGraphHandler statusGraphHandler;
+        private readonly object curveLock = new object();
 
         public PPGSignalGraph(double timeMax = 5)
         {
@@ -238,6 +239,14 @@ namespace BelsaVex
                 this.Refresh();
         }
 
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            lock (curveLock)
+            {
+                base.OnPaint(e);
+            }
+        }
+
         /// <summary>
         /// Appends one sample to a trace and advances that trace's sweep. timeCurrent is scaled by
         /// 1000 before it is compared to _timeMax, so both are taken in the axis unit. Each call
@@ -247,23 +256,26 @@ namespace BelsaVex
         private void DoSampling(int curve, double time, double value, bool redraw = true)
         {
             bool forRedraw = false;
-            // Zero marks the start of a sweep: the old trace is wiped and a repaint is forced so
-            // the cleared chart shows at once.
-            if (timeCurrent[curve] == 0)
+            lock (curveLock)
             {
-                this.GraphPane.CurveList[curve].Clear();
-                redraw = true;
-                forRedraw = true;
-            }
-            this.GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, value);
-            // At sweep start (except the very first sample at time 0), a point with the previous
-            // value is added at x = 0, then the new value one step later. This start therefore
-            // uses two TimeOffset steps.
-            if (timeCurrent[curve] == 0 && time != 0)
-            {
-                this.GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, lastData[curve]);
-                timeCurrent[curve] += this.TimeOffset;
+                // Zero marks the start of a sweep: the old trace is wiped and a repaint is forced so
+                // the cleared chart shows at once.
+                if (timeCurrent[curve] == 0)
+                {
+                    this.GraphPane.CurveList[curve].Clear();
+                    redraw = true;
+                    forRedraw = true;
+                }
                 this.GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, value);
+                // At sweep start (except the very first sample at time 0), a point with the previous
+                // value is added at x = 0, then the new value one step later. This start therefore
+                // uses two TimeOffset steps.
+                if (timeCurrent[curve] == 0 && time != 0)
+                {
+                    this.GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, lastData[curve]);
+                    timeCurrent[curve] += this.TimeOffset;
+                    this.GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, value);
+                }
             }
             timeCurrent[curve] += this.TimeOffset; 
             // Reaching the window edge forces a repaint so the finished sweep is shown before it
