@@ -333,7 +333,8 @@ namespace BelsaVex {
 			_radioElectrodeLeftArm.Checked = (ewf.Electrode == 255);
 
 			if (!_panelPPGMode.Visible) {
-				numPPGBPM.Value = (int)((pwf[PPGSelected].Frequency * 60.0) + 0.5);
+				// PPG BPM follows an ECG loaded from its page.
+				numPPGBPM.Value = (int)(((_panelECGMode.Visible ? ewf.Frequency : pwf[PPGSelected].Frequency) * 60.0) + 0.5);
 				// DC and AC handlers are detached so that PI is not recomputed from a pair that is
 				// half written. PI is set once from the final pair.
 				numPPGDC.ValueChanged -= onPPGDCValueChanged;
@@ -1377,7 +1378,10 @@ namespace BelsaVex {
 			if (!_panelPPGMode.Visible)
 				ppgWaveform = new PPG_WAVEFORM[] { UtilConfig.GetPPGChannel1WaveformDefault(), UtilConfig.GetPPGChannel2WaveformDefault(), UtilConfig.GetPPGChannel3WaveformDefault() };
 			SyncConfig();
-			numTimeDiffP.Value = 500;
+			// Reset PPG timing is rebuilt at the loaded ECG's rate.
+			if (_panelECGMode.Visible)
+				onPPGBPMValueChanged(this, null);
+			numTimeDiffP.SafeSetValue(500);
 		}
 
 		/// <summary>
@@ -1940,7 +1944,7 @@ namespace BelsaVex {
 				new Thread(
 					() => {
 						Thread.Sleep(200);
-						PlayRawDataByPlayerHandler(dbPlayerHandler);
+						BeginInvoke(new MethodInvoker(() => PlayRawDataByPlayerHandler(dbPlayerHandler)));
 					}
 				) { IsBackground = true }.Start();
 			} else {
