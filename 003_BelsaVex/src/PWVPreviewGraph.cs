@@ -300,10 +300,10 @@ namespace BelsaVex
             // A vertical line runs from the heart peak down to Y = 10, just below the heart band.
             // Another runs from Y = 12 down to the pulse point. The arrow joins the two lines at
             // the midpoint of their heights.
-            PointF ptECGStart = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][extLength + this.ECGPeakPoint], CoordType.PaneFraction);
-            PointF ptECGEnd = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][extLength + this.ECGPeakPoint].X, 10.0), CoordType.PaneFraction);
-            PointF ptPPGStart = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[1][extLength + ppgNum].X, 12.0), CoordType.PaneFraction);
-            PointF ptPPGEnd = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[1][extLength + ppgNum], CoordType.PaneFraction);
+            PointF ptECGStart = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[0][extLength + this.ECGPeakPoint], CoordType.AxisXYScale);
+            PointF ptECGEnd = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[0][extLength + this.ECGPeakPoint].X, 10.0), CoordType.AxisXYScale);
+            PointF ptPPGStart = this.GraphPane.GeneralTransform(new PointPair(this.GraphPane.CurveList[1][extLength + ppgNum].X, 12.0), CoordType.AxisXYScale);
+            PointF ptPPGEnd = this.GraphPane.GeneralTransform(this.GraphPane.CurveList[1][extLength + ppgNum], CoordType.AxisXYScale);
 
             g.DrawLine(penlb, ptECGStart, ptECGEnd);
             g.DrawLine(penlb, ptPPGStart, ptPPGEnd);
