@@ -38,8 +38,8 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// Returns false for a null or empty path, a missing file or another Description, leaving
-        /// ecgWaveform unchanged. Malformed JSON still throws.
+        /// Returns false for a null or empty path, a missing file, malformed JSON or another
+        /// Description, leaving ecgWaveform unchanged.
         /// </summary>
         public static bool Load(string filePath, ref ECG_WAVEFORM ecgWaveform)
         {
@@ -49,7 +49,14 @@ namespace BelsaVex
                 return false;
 
             ECG_SETTING ecg_setting = new ECG_SETTING();
-            ecg_setting = JsonConvert.DeserializeObject<ECG_SETTING>(File.ReadAllText(filePath));
+            try
+            {
+                ecg_setting = JsonConvert.DeserializeObject<ECG_SETTING>(File.ReadAllText(filePath));
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
             if (ecg_setting.Description != fileSaveDescription)
                 return false;
 
@@ -109,7 +116,14 @@ namespace BelsaVex
         public static bool Load(string filePath, ref PlayerOutputSetting[] playerSettings, ref PLAYER_WAVEFORM_SETTING[] waveformSettings)
         {
             ECG_SETTING ecg_setting = new ECG_SETTING();
-            ecg_setting = JsonConvert.DeserializeObject<ECG_SETTING>(File.ReadAllText(filePath));
+            try
+            {
+                ecg_setting = JsonConvert.DeserializeObject<ECG_SETTING>(File.ReadAllText(filePath));
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
             if (ecg_setting.Description == fileSaveDescription)
             {
                 playerSettings = ecg_setting.PlayerSettings;

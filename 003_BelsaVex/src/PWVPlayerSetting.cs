@@ -68,7 +68,14 @@ namespace BelsaVex
             // Unlike PWVSetting.Load, a missing file throws here instead of returning false.
             PWV_SETTING pwvSetting = new PWV_SETTING();
             string source = File.ReadAllText(filePath);
-            pwvSetting = JsonConvert.DeserializeObject<PWV_SETTING>(source);
+            try
+            {
+                pwvSetting = JsonConvert.DeserializeObject<PWV_SETTING>(source);
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
 
             if (pwvSetting.Description == fileSaveDescription)
             {

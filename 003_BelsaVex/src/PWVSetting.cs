@@ -91,7 +91,14 @@ namespace BelsaVex
                 //Note: the first file version contains the error value RespirationRate=0.0, we replace it into 0
                 source = source.Replace("\"RespirationRate\":0.0", "\"RespirationRate\":0");  // (RespirationRate is INT variable)
             }
-            pwvSetting = JsonConvert.DeserializeObject<PWV_SETTING>(source);
+            try
+            {
+                pwvSetting = JsonConvert.DeserializeObject<PWV_SETTING>(source);
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
 
             if (pwvSetting.Description == fileSaveDescription)
             {
