@@ -1295,6 +1295,8 @@ namespace BelsaVex
 	    /// </summary>
 	    private void onOutputClick(object sender, EventArgs e)
       {
+        if (this.SpO2Formula == null)
+          return;
         var flag = DeviceIsOutputting;
         if (flag)
           NotifyAllPagesToStopOutputting(this);
