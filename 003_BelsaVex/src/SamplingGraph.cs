@@ -26,6 +26,8 @@ namespace BelsaVex
         /// </summary>
         private int[] maxPeak = new int[4];
 
+        private readonly object curveLock = new object();
+
         /// <summary>
         /// ctor
         /// </summary>
@@ -110,7 +112,7 @@ namespace BelsaVex
 
             for (int i = 0; i < 4; i++)
             {
-                GraphPane.CurveList[i].Clear();
+                lock (curveLock) GraphPane.CurveList[i].Clear();
             }
 
             Invalidate();
@@ -235,7 +237,7 @@ namespace BelsaVex
             // stay on screen.
             for (int i = 0; i < 4; i++)
             {
-                GraphPane.CurveList[i].Clear();
+                lock (curveLock) GraphPane.CurveList[i].Clear();
             }
 
             Invalidate();
@@ -258,7 +260,7 @@ namespace BelsaVex
             // timeMax.
             if (ignoreOverRange)
             {
-                gp.CurveList[index].AddPoint(samplingTime[index], value);
+                lock (curveLock) gp.CurveList[index].AddPoint(samplingTime[index], value);
                 return (samplingTime[index] <= timeMax);
             }
 
@@ -278,10 +280,10 @@ namespace BelsaVex
                 samplingTime[index] = 0;
                 maxPeak[index] = 0;
 
-                gp.CurveList[index].Clear();
+                lock (curveLock) gp.CurveList[index].Clear();
             }
 
-            gp.CurveList[index].AddPoint(samplingTime[index], value);
+            lock (curveLock) gp.CurveList[index].AddPoint(samplingTime[index], value);
 
             if (redraw) InvalidateGraph();
             if (bSync) ForceRedraw();
@@ -310,12 +312,19 @@ namespace BelsaVex
             }
         }
 
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            lock (curveLock)
+            {
+                base.OnPaint(e);
+            }
+        }
+
         private ZedGraph.TextObj CreateTextObject(string text, double x, double y)
         {
             TextObj textObj1 = new TextObj(text, x, y);
-            // AxisXY2Scale places the label using X and Y2 axis scale values rather than the Y
-            // axis.
-            textObj1.Location.CoordinateFrame = CoordType.AxisXY2Scale;
+            // AxisXYScale places the label using X and Y axis scale values.
+            textObj1.Location.CoordinateFrame = CoordType.AxisXYScale;
             textObj1.Location.AlignH = AlignH.Left;
             textObj1.Location.AlignV = AlignV.Top;
             textObj1.FontSpec.Size = 24f;
