@@ -783,7 +783,7 @@ namespace BelsaVex
 			this.movingIndex = (e.Y + this.VerticalScroll.Value - this.marginTop) / (this.itemHeight + this.spacingY);
 			Rectangle itemRegion = this.GetItemRegion(this.movingIndex);
 			// The lower half of a slot moves the gap below that item.
-			if (e.Y + this.VerticalScroll.Value > itemRegion.Top + itemRegion.Height / 2)
+			if (e.Y > itemRegion.Top + itemRegion.Height / 2)
 			{
 				this.movingIndex++;
 			}
