@@ -121,6 +121,7 @@ namespace BelsaVex
                     break;
                 case ModeType.PWV:
                 case ModeType.PWV2:
+                case ModeType.PWV3:
                     ecgWaveform = (SettingControl as PWVEditPanel).ECGWaveform;
                     ppgWaveform1 = (SettingControl as PWVEditPanel).PPGWaveform[0];
                     ppgWaveform2 = (SettingControl as PWVEditPanel).PPGWaveform[1];
@@ -144,6 +145,7 @@ namespace BelsaVex
                     break;
                 // SPO2 plays channels 1 and 2 only, even when the panel holds a third waveform.
                 case ModeType.SPO2:
+                case ModeType.SPO23:
                     ppgWaveform1 = (SettingControl as SPO2EditPanel).WaveformChannel1;
                     ppgWaveform2 = (SettingControl as SPO2EditPanel).WaveformChannel2;
                     ret = HRS300.PlayPPGEx(ref ppgWaveform1, ref ppgWaveform2, null, null);
@@ -267,13 +269,16 @@ namespace BelsaVex
                     break;
                 case ModeType.PWV:
                 case ModeType.PWV2:
+                case ModeType.PWV3:
                     Utils.UpdateCtrlLanguage(ctrl, "PWVEditPanel.");
                     break;
                 case ModeType.SPO2:
+                case ModeType.SPO23:
                     Utils.UpdateCtrlLanguage(ctrl, "SPO2EditPanel.");
                     break;
                 case ModeType.PPG1:
                 case ModeType.PPG2:
+                case ModeType.PPG3:
                     Utils.UpdateCtrlLanguage(ctrl, "PPGEditPanel.");
                     break;
             }
