@@ -17,6 +17,7 @@ namespace BelsaVex
         private double _timeMax;
         private double[] timeCurrent = new double[4];
         private double[] lastData = new double[4];
+        private readonly object sampleLock = new object();
 
         private PPGStatusGraphHandler statusGraphHandler;
 
@@ -197,9 +198,9 @@ namespace BelsaVex
             Axis yax = GraphPane.YAxis;
             yax.Scale.Max = max;
             yax.Scale.Min = min;
-            // The major step is truncated to a whole number. A range of 10 to -10 gives a major
-            // step of 5 and a minor step of 2.5.
-            yax.Scale.MajorStep = (int)((max - min) / 4);
+            // The major step is truncated to a whole number unless that would be 0. A range of 10
+            // to -10 gives a major step of 5 and a minor step of 2.5.
+            yax.Scale.MajorStep = (int)((max - min) / 4) != 0 ? (int)((max - min) / 4) : (max - min) / 4;
             yax.Scale.MinorStep = yax.Scale.MajorStep / 2;
 
             // Only curve 0 is plotted against the Y axis, so only that curve is cleared.
@@ -230,7 +231,7 @@ namespace BelsaVex
             Axis yax = GraphPane.Y2Axis;
             yax.Scale.Max = max;
             yax.Scale.Min = min;
-            yax.Scale.MajorStep = (int)((max - min) / 4);
+            yax.Scale.MajorStep = (int)((max - min) / 4) != 0 ? (int)((max - min) / 4) : (max - min) / 4;
             yax.Scale.MinorStep = yax.Scale.MajorStep / 2;
 
             GraphPane.CurveList[1].Clear();
@@ -311,6 +312,8 @@ namespace BelsaVex
         /// </summary>
         private void DoSampling(int curve, double time, double ac, double dc, bool redraw = true)
         {
+            lock (sampleLock)
+            {
             bool isRefresh = false;
             // Position 0 starts a new sweep: the old trace is erased and a full refresh is forced.
             if (timeCurrent[curve] == 0)
@@ -360,6 +363,15 @@ namespace BelsaVex
             }
 
             lastData[curve] = ac;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            lock (sampleLock)
+            {
+                base.OnPaint(e);
+            }
         }
 
 
