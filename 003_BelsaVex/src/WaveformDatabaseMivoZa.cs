@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace BelsaVex
@@ -48,7 +49,7 @@ namespace BelsaVex
                         switch (count)
                         {
                             case 0:
-                                SampleRate = Double.Parse(str);
+                                SampleRate = Double.Parse(str, CultureInfo.InvariantCulture);
                                 break;
                             case 1:
                                 NumberOfSignals = Int32.Parse(str);
@@ -74,7 +75,7 @@ namespace BelsaVex
                                     // values past the channel count are dropped.
                                     double[] signals = new double[tokens.Length];
                                     for (int i = 0; i < signals.Length; i++)
-                                        signals[i] = Double.Parse(tokens[i]);
+                                        signals[i] = Double.Parse(tokens[i], CultureInfo.InvariantCulture);
                                     waveformSignal.Add(signals);
                                 }
                                 break;
@@ -91,7 +92,7 @@ namespace BelsaVex
 
             // With a channel count of zero the channel array is never created, so this indexer
             // throws instead of returning null.
-            if (waveformSignal[0] == null) return false;
+            if (waveformSignal == null || waveformSignal[0] == null) return false;
 
             // Pads with zero rows up to the declared count; with a channel count of zero this
             // indexer throws here, since the channel array is never created.
@@ -119,9 +120,9 @@ namespace BelsaVex
                 bool ret = LoadFile(file);
                 file.Close();
 
-                // FilePath is set even when parsing failed, so IsValid can be true for a file that
+                // FilePath is set only when parsing succeeded, so IsValid is false for a file that
                 // returned false.
-                FilePath = filePath;
+                FilePath = ret ? filePath : null;
 
                 return ret;
             }
