@@ -940,7 +940,7 @@ namespace BelsaVex
                 // Gain is seeded only when the entry was just created, so a gain the user typed
                 // survives reselecting the lead. It maps the sample span onto 750: a lead spanning
                 // 100 to 400 gives 750 / 300 = 2.5.
-                if (createdNew)
+                if (createdNew && min > max)
                 {
                     playerSetting.Gain = 750 / (min - max);
                 }
@@ -1083,6 +1083,7 @@ namespace BelsaVex
             if (UtilConfig.PPGChannel3Simulated)
             {
                 PPG_LED_PULSE_GROUP_SETTING para = UtilConfig.PPGLedPulseSetting;
+                para.PulseLEDTable = (byte[])para.PulseLEDTable.Clone();
                 LEDPulse[] ledSequence = new LEDPulse[]
                 {
                      LEDPulse.LEDPulseNone,
