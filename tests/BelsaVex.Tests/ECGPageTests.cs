@@ -174,14 +174,40 @@ public class ECGPageTests
             Gui.Click(page, "btnSignalReset");
             Assert.NotEqual(saved, page.ECGWaveform);
 
-            Gui.Answer(() => Gui.Click(page, "btnSignalLoad"), Gui.Step<SettingSaveForm>(f =>
+            var recall = Gui.Step<SettingSaveForm>(f =>
             {
                 f.Selection = SettingSaveForm.SettingSelect.LocalMachine;
                 f.FilePath = file;
                 f.DialogResult = DialogResult.OK;
-            }));
+            });
+            Gui.Answer(() => Gui.Click(page, "btnSignalLoad"), recall);
             Assert.Equal(saved, page.ECGWaveform);
+
+            // A pulse shape's amplitude shows in the pulse shapes' own box.
+            var pulse = saved;
+            pulse.WaveformType = 3;
+            pulse.Amplitude = 3;
+            ECGSignalSetting.Save(file, pulse);
+            Gui.Answer(() => Gui.Click(page, "btnSignalLoad"), recall);
+            Assert.Equal(3, Gui.Field<NumericUpDown>(page, "numVoltageAmplitude3").Value);
         });
+    }
+
+    [Fact]
+    public void PacemakerWidth_SnapsTo25msSteps_AndNotBelowItsMinimum()
+    {
+        decimal up = 0, down = 0;
+        Gui.Run(main => Gui.Answer(() => Gui.Click(Page(main), "btnPacemaker"), Gui.Step<ECGPacemakerForm>(f =>
+        {
+            var width = Gui.Field<NumericUpDown>(f, "numPacingDuration");
+            f.Close();
+            width.Value = 0.1M;
+            width.Value = 0.123M;
+            up = width.Value;
+            width.Value = 0.04M;
+            down = width.Value;
+        })));
+        Assert.Equal((0.125M, 0.03M), (up, down));
     }
 
     [Fact]

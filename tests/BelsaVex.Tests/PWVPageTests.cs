@@ -61,11 +61,17 @@ public class PWVPageTests
             var own = Gui.Field<ECG_WAVEFORM>(page, "ecgWaveform");
             var w = Gui.Field<ECGPage>(main, "ecgPage").ECGWaveform;
             w.WaveformType = (byte)ECGWaveformType.Sine;
-            w.Frequency = 2;
+            w.Frequency = 2.5;
+            w.TimePeriod = 400;
             main.ECGPageSetWaveform(w);
             LoadEcg(page);
             Assert.Equal(w.Frequency, Gui.Field<ECG_WAVEFORM>(page, "ecgWaveform").Frequency);
             Assert.Equal(w.WaveformType, Gui.Field<ECG_WAVEFORM>(page, "ecgWaveform").WaveformType);
+            // At 150 BPM the period, 400 ms, is below the reset's PTTp of 500.
+            Gui.Click(page, "btnSignalReset");
+            var pttp = Gui.Field<NumericUpDown>(page, "numTimeDiffP");
+            Assert.Equal(pttp.Maximum, pttp.Value);
+            Assert.Equal(w.Frequency, Gui.Field<PPG_WAVEFORM[]>(page, "ppgWaveform")[0].Frequency);
             LoadEcg(page);
             Assert.Equal(own, Gui.Field<ECG_WAVEFORM>(page, "ecgWaveform"));
         });

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -123,7 +124,12 @@ public class PlayerTests
             UtilConfig.PPGLedPulseSetting.PulseLEDTable[2] = (byte)LEDPulse.LEDPulseGreen;
             page.onPPGPulseConfigChanged();
 
-            Gui.Answer(() => Gui.Click(page, "btnPlayerLoad"), Open(0, file).Concat(Open(1, file)).Concat(Open(2, file)).Concat(Open(3, file)).Concat(new[] {
+            // A flat PPG lead first, new to the saved setup: its gain is not seeded from the empty span.
+            string flat = Path.Combine(Dir, "flat" + DateTime.Now.Ticks + ".txt");
+            File.WriteAllLines(flat, new[] { "500", "2", "4", "ECG,PPG-1,PPG-2,PPG-3", "0,1,1,1", "0,1,1,1" });
+            double flatGain = 0;
+            var readFlatGain = Gui.Step<WaveformPlayerForm>(f => flatGain = Gui.Field<ArrayList>(f, "outputSetting").OfType<PlayerOutputSetting>().Last(s => s.FilePath == flat).Gain);
+            Gui.Answer(() => Gui.Click(page, "btnPlayerLoad"), Open(0, file).Concat(Open(1, flat)).Append(readFlatGain).Concat(Open(1, file)).Concat(Open(2, file)).Concat(Open(3, file)).Concat(new[] {
                 Gui.Step<WaveformPlayerForm>(f =>
                 {
                     Gui.Field<ComboBox>(f, "comboChannel").SelectedIndex = 1;
@@ -140,6 +146,7 @@ public class PlayerTests
                     Gui.Field<Button>(f, "btnOK").PerformClick();
                 }) }).ToArray());
 
+            Assert.False(double.IsInfinity(flatGain));
             WaveformRawData[] data = handler.RawData;
             Assert.All(data[0].DC, v => Assert.Equal(0, v));
             Assert.True(data[1].DC.Min() >= 100 && data[1].DC.Max() <= 2000 && data[1].DC.Max() > data[1].DC.Min());

@@ -55,8 +55,18 @@ public class SpO2Tests
             Play(page);
             r = PlayedR(page);
             Assert.Equal(95, 106 - 6 * r - 12 * r * r, 6);
+
+            // A table that cannot be fitted gives no formula, and the page does not start.
+            File.WriteAllLines(Table(name + "-flat"), new[] { "98,10,1000,10,1000", "94,10,1000,10,1000" });
+            Assert.True(Gui.PumpUntil(() => Tables(page).Items.Contains(name + "-flat")));
+            page.onStopOutputting();
+            Tables(page).SelectedItem = name + "-flat";
+            Gui.Field<NumericUpDown>(page, "numBPM").Value = 80;
+            Call(page, "onOutputClick", null, EventArgs.Empty);
+            Assert.False(page.Outputting);
         });
         File.Delete(Table(name));
+        File.Delete(Table(name + "-flat"));
     }
 
     [Fact]

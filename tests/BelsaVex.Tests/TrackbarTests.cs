@@ -65,6 +65,11 @@ public class TrackbarTests
             t.ThumbValues[1].Enabled = false;
             t.Press(110);
             Assert.Equal(55.0, t.ThumbValues[0].Value);
+
+            // With no enabled marker, none moves.
+            t.ThumbValues[0].Enabled = false;
+            t.Press(10);
+            Assert.Equal(55.0, t.ThumbValues[0].Value);
         });
     }
 
