@@ -918,21 +918,20 @@ namespace BelsaVex
             {
                 PlayerOutputSetting playerSetting = outputSetting[settingIndex] as PlayerOutputSetting;
 
-                // Despite the names, after this loop min holds the largest sample and max the
-                // smallest. Each starts at the opposite end of the double range, so the first
-                // sample replaces both.
-                double min = double.MinValue, max = double.MaxValue;
-                double[] diff = waveformDatabase[channelIndex].Signal[comboOutputLead.SelectedIndex];
+                // Each starts at the opposite end of the double range, so the first sample
+                // replaces both.
+                double max = double.MinValue, min = double.MaxValue;
+                double[] samples = waveformDatabase[channelIndex].Signal[comboOutputLead.SelectedIndex];
 
-                for (int dataIndex = 0; dataIndex < diff.Length; dataIndex++)
+                for (int dataIndex = 0; dataIndex < samples.Length; dataIndex++)
                 {
-                    if (diff[dataIndex] > min)
+                    if (samples[dataIndex] > max)
                     {
-                        min = diff[dataIndex];
+                        max = samples[dataIndex];
                     }
-                    if (diff[dataIndex] < max)
+                    if (samples[dataIndex] < min)
                     {
-                        max = diff[dataIndex];
+                        min = samples[dataIndex];
                     }
 
                 }
@@ -940,13 +939,13 @@ namespace BelsaVex
                 // Gain is seeded only when the entry was just created, so a gain the user typed
                 // survives reselecting the lead. It maps the sample span onto 750: a lead spanning
                 // 100 to 400 gives 750 / 300 = 2.5.
-                if (createdNew && min > max)
+                if (createdNew && max > min)
                 {
-                    playerSetting.Gain = 750 / (min - max);
+                    playerSetting.Gain = 750 / (max - min);
                 }
                 // RebaseZero is always recomputed as minus the smallest sample. For the example
                 // above it is -100, and the formula label reads "× ( [data] - 100)".
-                playerSetting.RebaseZero = -1 * max;
+                playerSetting.RebaseZero = -1 * min;
             }
 
             // update panel information for PPG channel
