@@ -311,13 +311,9 @@ namespace BelsaVex
 			{
 				this.TaskItem(this.selectedIndex).SetEnable(false);
 			}
-			ScheduleListBox scheduleListBox = this;
-			ScheduleListBox scheduleListBox2 = this;
 			// Play sets selectedIndex to -1 first, so the first call plays item 0. With 3 items,
 			// index 2 advances to 3 % 3 = 0.
-			int num = selectedIndex + 1;
-			scheduleListBox2.selectedIndex = num;
-			scheduleListBox.selectedIndex = num % this.Controls.Count;
+			this.selectedIndex = (this.selectedIndex + 1) % this.Controls.Count;
 			this.TaskItem(this.selectedIndex).Play();
 			this.ScrollItemIntoView(this.selectedIndex);
 			this.NotifySelectedIndexChanged();
@@ -396,28 +392,28 @@ namespace BelsaVex
 			// thread with Invoke; scrolling and event notices are queued with BeginInvoke.
 			Thread ws = new Thread(()=>{
 				MainForm.Instance.EnableBusyStatus(true);
-				ArrayList arrayList = new ArrayList();
+				ArrayList items = new ArrayList();
 				for (int i = 0; i < setting.Count; i++)
 				{
-					ScheduleSetting.Setting setting2 = setting[i];
+					ScheduleSetting.Setting entry = setting[i];
 					ScheduleListItem scheduleListItem = null;
 					// A null path marks a standalone-mode entry. Entries that fail to build are
 					// skipped, and their error has already been shown.
-					if (setting2.filePath == null)
+					if (entry.filePath == null)
 					{
-						scheduleListItem = this.CreateScheduleItemByStandaloneMode(setting2.mode);
+						scheduleListItem = this.CreateScheduleItemByStandaloneMode(entry.mode);
 					}
 					else
 					{
-						scheduleListItem = this.CreateScheduleItemByFile(setting2.filePath, false);
+						scheduleListItem = this.CreateScheduleItemByFile(entry.filePath, false);
 					}
 					if (scheduleListItem != null)
 					{
-						scheduleListItem.Duration=setting2.duration;
-						arrayList.Add(scheduleListItem);
+						scheduleListItem.Duration=entry.duration;
+						items.Add(scheduleListItem);
 					}
 				}
-				this.AddControls(arrayList);
+				this.AddControls(items);
 				this.selectedIndex = ((this.Controls.Count == 0) ? -1 : 0);
 				this.RecalculateLayout();
 				this.ScrollItemIntoView(this.selectedIndex);
