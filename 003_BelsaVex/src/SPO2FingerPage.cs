@@ -565,13 +565,13 @@ namespace BelsaVex
 	    /// </summary>
 	    private void onSamplingCheckedChanged()
       {
-	      var flag1 = BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel1 || BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel1;
-	      var flag2 = UtilConfig.PPGChannel2Supported && UtilConfig.DeviceFeature.LEDType >= 2 && (BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel2 || BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel2);
-        this.btnSampling.Enabled = flag1 | flag2;
-        this.graphSampling.VertSplit = flag1 & flag2;
+	      var channel1 = BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel1 || BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel1;
+	      var channel2 = UtilConfig.PPGChannel2Supported && UtilConfig.DeviceFeature.LEDType >= 2 && (BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel2 || BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel2);
+        this.btnSampling.Enabled = channel1 | channel2;
+        this.graphSampling.VertSplit = channel1 & channel2;
         if (samplingGraphForm == null)
           return;
-        samplingGraphForm.SetChannelStatus(flag1, flag2);
+        samplingGraphForm.SetChannelStatus(channel1, channel2);
       }
 
 	    private void UpdateControlStatusWhenUseTableCheckedChanged()
@@ -1297,8 +1297,8 @@ namespace BelsaVex
       {
         if (this.SpO2Formula == null)
           return;
-        var flag = DeviceIsOutputting;
-        if (flag)
+        var outputting = DeviceIsOutputting;
+        if (outputting)
           NotifyAllPagesToStopOutputting(this);
         OutputCounter = 0U;
         btnSignalOutput.Enabled = false;
@@ -1308,12 +1308,12 @@ namespace BelsaVex
         CalculateWaveformSetting();
         HRS300.EnableAutoTriggerLevel(true);
         checkAutoTimer.Start();
-        if (flag)
-          new Thread((ThreadStart) (() =>
+        if (outputting)
+          new Thread(() =>
           {
             Thread.Sleep(200);
             this.BeginInvoke(this.startOutputCB);
-          }))
+          })
           {
             IsBackground = true
           }.Start();
@@ -1494,10 +1494,10 @@ namespace BelsaVex
 	    private void onTableGenerationClick(object sender, EventArgs e)
       {
         NotifyAllPagesToStopSampling();
-        var arrayList = new ArrayList();
+        var tableNames = new ArrayList();
         foreach (var obj in this.comboFileList.Items)
-          arrayList.Add(obj.ToString());
-        using var form = new SPO2TableGenerationForm((string[])arrayList.ToArray(typeof (string)), this.channelWaveform[0], this.comboFileList.SelectedIndex) { Degree = 2, SuggestedWaveform = this.channelStableWaveform };
+          tableNames.Add(obj.ToString());
+        using var form = new SPO2TableGenerationForm((string[])tableNames.ToArray(typeof (string)), this.channelWaveform[0], this.comboFileList.SelectedIndex) { Degree = 2, SuggestedWaveform = this.channelStableWaveform };
         form.ShowDialog();
       }
 

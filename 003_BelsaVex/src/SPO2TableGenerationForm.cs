@@ -235,7 +235,7 @@ namespace BelsaVex
         /// <returns></returns>
         private int ValidateRowCellData(int row, bool ignoreSPO2Row = false)
         {
-            bool bEmpty = true;
+            bool filled = true;
 
             int columnCount = ignoreSPO2Row ? this.dataGridSPO2.Columns.Count - 1 : this.dataGridSPO2.Columns.Count;
 
@@ -244,28 +244,28 @@ namespace BelsaVex
                 if (this.dataGridSPO2[i, row].Value == null ||
                     string.IsNullOrEmpty(this.dataGridSPO2[i, row].Value.ToString()))
                 {
-                    bEmpty = false;
+                    filled = false;
                     break;
                 }
             }
 
-            if (bEmpty)
+            if (filled)
             {
                 return 1;
             }
 
-            bEmpty = false;
+            filled = false;
 
             for (int i = 0; i < columnCount; i++)
             {
                 if (this.dataGridSPO2[i, row].Value != null)
                 {
-                    bEmpty = true;
+                    filled = true;
                     break;
                 }
             }
 
-            if (bEmpty)
+            if (filled)
             {
                 return 0;
             }
@@ -393,12 +393,12 @@ namespace BelsaVex
 
             for (int i = 0; i < this.dataGridSPO2.RowCount; i++)
             {
-                int flag = this.ValidateRowCellData(i);
-                if (flag != -1)
+                int rowState = this.ValidateRowCellData(i);
+                if (rowState != -1)
                 {
                     // A single partly filled row aborts the whole save. No file is written and
                     // DataChanged stays set. Fully empty rows are skipped.
-                    if (flag == 0)
+                    if (rowState == 0)
                     {
                         MessageBox.Show("Error: incorrect data", "Data");
                         return;
