@@ -314,55 +314,55 @@ namespace BelsaVex
         {
             lock (sampleLock)
             {
-            bool isRefresh = false;
-            // Position 0 starts a new sweep: the old trace is erased and a full refresh is forced.
-            if (timeCurrent[curve] == 0)
-            {
-                GraphPane.CurveList[curve].Clear();
-                redraw = true;
-                isRefresh = true;
-            }
-
-            GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, ac);
-
-            // This step is skipped when time is 0. Otherwise the new sweep starts with the
-            // previous sweep's last value at x = 0, then the current value one step later.
-            if (timeCurrent[curve] == 0 && time != 0)
-            {
-                GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, lastData[curve]);
-
-                timeCurrent[curve] += TimeOffset;
+                bool isRefresh = false;
+                // Position 0 starts a new sweep: the old trace is erased and a full refresh is forced.
+                if (timeCurrent[curve] == 0)
+                {
+                    GraphPane.CurveList[curve].Clear();
+                    redraw = true;
+                    isRefresh = true;
+                }
 
                 GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, ac);
-            }
 
-            // For example, with a TimeOffset of 0.002, each sample moves x by 2 ms. A _timeMax of
-            // 1000 then wraps after about 500 samples.
-            timeCurrent[curve] += TimeOffset;
+                // This step is skipped when time is 0. Otherwise the new sweep starts with the
+                // previous sweep's last value at x = 0, then the current value one step later.
+                if (timeCurrent[curve] == 0 && time != 0)
+                {
+                    GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, lastData[curve]);
 
-            // A refresh is forced once the position reaches _timeMax, but it only wraps to 0 once
-            // the position passes it.
-            if ((int)(timeCurrent[curve] * 1000) >= (int)_timeMax)
-            {
-                redraw = true;
-                isRefresh = true;
-            }
+                    timeCurrent[curve] += TimeOffset;
 
-            if ((int)(timeCurrent[curve] * 1000) > (int)_timeMax)
-                timeCurrent[curve] = 0;
+                    GraphPane.CurveList[curve].AddPoint(timeCurrent[curve] * 1000, ac);
+                }
 
-            // Mono's Invalidate is not thread-safe, so a call from the device thread is posted.
-            if (redraw && InvokeRequired)
-                BeginInvoke(new MethodInvoker(Invalidate));
-            else if (redraw)
-                Invalidate();
+                // For example, with a TimeOffset of 0.002, each sample moves x by 2 ms. A _timeMax of
+                // 1000 then wraps after about 500 samples.
+                timeCurrent[curve] += TimeOffset;
 
-            if (isRefresh)
-            {
-                ForceRedraw();
-            }
+                // A refresh is forced once the position reaches _timeMax, but it only wraps to 0 once
+                // the position passes it.
+                if ((int)(timeCurrent[curve] * 1000) >= (int)_timeMax)
+                {
+                    redraw = true;
+                    isRefresh = true;
+                }
 
-            lastData[curve] = ac;
+                if ((int)(timeCurrent[curve] * 1000) > (int)_timeMax)
+                    timeCurrent[curve] = 0;
+
+                // Mono's Invalidate is not thread-safe, so a call from the device thread is posted.
+                if (redraw && InvokeRequired)
+                    BeginInvoke(new MethodInvoker(Invalidate));
+                else if (redraw)
+                    Invalidate();
+
+                if (isRefresh)
+                {
+                    ForceRedraw();
+                }
+
+                lastData[curve] = ac;
             }
         }
 
