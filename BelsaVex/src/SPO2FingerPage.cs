@@ -478,9 +478,9 @@ namespace BelsaVex
         MainForm.Instance.EnableBusyStatus(false);
         this.threadWorking = (Thread) null;
         if (hrsStatus != HRSStatus.OK)
-          Program.ShowMessageBox((IWin32Window) this, "Error: write waveform failed", (string) null, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          Program.ShowMessageBox(this, "Error: write waveform failed", null, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         else
-          Program.ShowMessageBox((IWin32Window) this, "Write waveform completed", (string) null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          Program.ShowMessageBox(this, "Write waveform completed", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
 
 	    private void StartOutput()
@@ -527,7 +527,7 @@ namespace BelsaVex
         else
         {
           this.onStopOutputting();
-          Program.ShowMessageBox((IWin32Window) this, "Error: output waveform failed", "Output", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          Program.ShowMessageBox(this, "Error: output waveform failed", "Output", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
       }
 
@@ -1260,7 +1260,7 @@ namespace BelsaVex
         BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel1 = !BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel1;
         BelsaVex.Properties.Settings.Default.Save();
         onSamplingCheckedChanged();
-        onSamplingChannelClick((object) null, (EventArgs) null);
+        onSamplingChannelClick(null, null);
       }
 
 	    private void onSamplingChannel2CheckedChanged(object sender, EventArgs e)
@@ -1268,7 +1268,7 @@ namespace BelsaVex
         BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel2 = !BelsaVex.Properties.Settings.Default.SPO2PageSamplingChannel2;
         BelsaVex.Properties.Settings.Default.Save();
         onSamplingCheckedChanged();
-        onSamplingChannelClick((object) null, (EventArgs) null);
+        onSamplingChannelClick(null, null);
       }
 
 	    private void onSwitchSamplingChannel1CheckedChanged(object sender, EventArgs e)
@@ -1276,7 +1276,7 @@ namespace BelsaVex
         BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel1 = !BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel1;
         BelsaVex.Properties.Settings.Default.Save();
         onSamplingCheckedChanged();
-        onSamplingChannelClick((object) null, (EventArgs) null);
+        onSamplingChannelClick(null, null);
       }
 
 	    private void onSwitchSamplingChannel2CheckedChanged(object sender, EventArgs e)
@@ -1284,7 +1284,7 @@ namespace BelsaVex
         BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel2 = !BelsaVex.Properties.Settings.Default.SPO2PageSwitchSamplingChannel2;
         BelsaVex.Properties.Settings.Default.Save();
         onSamplingCheckedChanged();
-        onSamplingChannelClick((object) null, (EventArgs) null);
+        onSamplingChannelClick(null, null);
       }
 
 	    /// <summary>
