@@ -593,14 +593,14 @@ namespace BelsaVex
         try
         {
           if (acLockCheck.Checked)
-            FormControlEx.ControlEx.SafeSetValue(dc, ac.Value / (pi.Value / new Decimal(100)), -1);
+            FormControlEx.ControlEx.SafeSetValue(dc, ac.Value / (pi.Value / 100M), -1);
           else
-            FormControlEx.ControlEx.SafeSetValue(ac, dc.Value * (pi.Value / new Decimal(100)), -1);
-          pi.Value = ac.Value / dc.Value * new Decimal(100);
+            FormControlEx.ControlEx.SafeSetValue(ac, dc.Value * (pi.Value / 100M), -1);
+          pi.Value = ac.Value / dc.Value * 100M;
         }
         catch
         {
-          pi.Value = ac.Value / dc.Value * new Decimal(100);
+          pi.Value = ac.Value / dc.Value * 100M;
         }
       }
 
@@ -610,12 +610,12 @@ namespace BelsaVex
 	    /// </summary>
 	    private void DoOnACValueChanged(NumericUpDown dc, NumericUpDown ac, NumericUpDown pi, ref PPG_WAVEFORM waveform)
       {
-        var percent = ac.Value / dc.Value * new Decimal(100);
+        var percent = ac.Value / dc.Value * 100M;
         if (percent > pi.Maximum)
           percent = pi.Maximum;
         else if (percent < pi.Minimum)
           percent = pi.Minimum;
-        FormControlEx.ControlEx.SafeSetValue(ac, percent * dc.Value / new Decimal(100), -1);
+        FormControlEx.ControlEx.SafeSetValue(ac, percent * dc.Value / 100M, -1);
         FormControlEx.ControlEx.SafeSetValue(pi, percent, -1);
         waveform.VolSP = (double) ac.Value;
         waveform.VolDN = waveform.VolSP * 7.0 / 12.5;
@@ -629,12 +629,12 @@ namespace BelsaVex
 	    private void DoOnDCValueChanged(NumericUpDown dc, NumericUpDown dcOffset, NumericUpDown ac, NumericUpDown pi, ref PPG_WAVEFORM waveform, Label dcLabel)
       {
         dc.Value = Decimal.Round(dc.Value, 0, MidpointRounding.AwayFromZero);
-        var percent = ac.Value / dc.Value * new Decimal(100);
+        var percent = ac.Value / dc.Value * 100M;
         if (percent > pi.Maximum)
           percent = pi.Maximum;
         else if (percent < pi.Minimum)
           percent = pi.Minimum;
-        FormControlEx.ControlEx.SafeSetValue(dc, Decimal.Round(ac.Value * new Decimal(100) / percent, 0, MidpointRounding.AwayFromZero), -1);
+        FormControlEx.ControlEx.SafeSetValue(dc, Decimal.Round(ac.Value * 100M / percent, 0, MidpointRounding.AwayFromZero), -1);
         DoOnDCOffsetValueChanged(dc, dcOffset);
         FormControlEx.ControlEx.SafeSetValue(pi, percent, pi.DecimalPlaces + 1);
         dcLabel.Text = Decimal.Round(dc.Value, 0, MidpointRounding.AwayFromZero).ToString();
