@@ -130,6 +130,12 @@ public class TrackbarTests
             Assert.Equal(new[] { 30.0, 60.0, 10.0 }, Items(b));
             b.Drag(155);                        // back to 70: the shortfall goes to the last item
             Assert.Equal(new[] { 30.0, 40.0, 30.0 }, Items(b));
+
+            var c = Make();
+            c.Min = 10;                         // value = 10 + (x - 15) * 0.45, as painted
+            c.Press(171);                       // 80: the second separator
+            c.Drag(193);                        // to 90
+            Assert.Equal(new[] { 30.0, 60.0, 10.0 }, Items(c));
         });
     }
 }

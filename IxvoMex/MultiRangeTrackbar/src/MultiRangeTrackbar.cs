@@ -219,7 +219,7 @@ namespace IxvoMex
         {
             // Pick a item that is near to the mouse position
             movingPin = 0;
-            double x = (e.X - marginX) * (Max - Min) / (Width - marginX * 2);
+            double x = Min + (e.X - marginX) * (Max - Min) / (Width - marginX * 2);
             double delta = Max - Min;
             double sum = 0;
             // Only the first Length-1 boundaries are candidates, because the last one is fixed at
@@ -246,7 +246,7 @@ namespace IxvoMex
                 return;
             }
             // Change the value of the item
-            double x = (e.X - marginX) * (Max - Min) / (Width - marginX * 2);
+            double x = Min + (e.X - marginX) * (Max - Min) / (Width - marginX * 2);
             // The pointer is converted to a value, rounded and held within Min..Max.
             double v = Math.Max(Math.Min(Math.Round(x, DecimalPoint), Max), Min);
             int i;
