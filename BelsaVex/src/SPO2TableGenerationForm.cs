@@ -625,7 +625,7 @@ namespace BelsaVex
 
             // Mono neither selects nor keeps values on the new row, so pasting there adds a row.
             int row = this.dataGridSPO2.CurrentRow.IsNewRow ? this.dataGridSPO2.Rows.Add() : this.dataGridSPO2.CurrentRow.Index;
-            // Clears the R/IR cells and any suggestion styling before writing the pasted values.
+            // Clears any suggestions and their styling before writing the pasted values.
             this.ResetRowFormat(row);
 
             RCurveItem item = this.CopyRows[0];
@@ -670,15 +670,17 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// Only the R and IR columns are reset, since those are the cells suggestions fill.
+        /// Only the R and IR columns are reset, since those are the cells suggestions fill; only
+        /// the suggested (italic) values are cleared.
         /// </summary>
         private void ResetRowFormat(int row)
         {
             for (int i = 0; i < 4; i++)
             {
+                if (this.dataGridSPO2[i, row].Style.Font != null && this.dataGridSPO2[i, row].Style.Font.Italic)
+                    this.dataGridSPO2[i, row].Value = null;
                 this.dataGridSPO2[i, row].Style.SelectionForeColor = Color.White;
                 this.dataGridSPO2[i, row].Style.Font = new Font(dataGridSPO2.Font, FontStyle.Regular);
-                this.dataGridSPO2[i, row].Value = null;
             }
         }
         #endregion
@@ -1104,18 +1106,18 @@ namespace BelsaVex
         }
 
         /// <summary>
-        /// Sorts cells as numbers rather than text, so 100 follows 99. Null cells sort as 0.
+        /// Sorts cells as numbers rather than text, so 100 follows 99. Null and empty cells sort as 0.
         /// </summary>
         private void onSortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
             double n1 = 0;
             double n2 = 0;
 
-            if (e.CellValue1 != null)
+            if (!string.IsNullOrEmpty(e.CellValue1?.ToString()))
             {
                 n1 = double.Parse(e.CellValue1.ToString());
             }
-            if (e.CellValue2 != null)
+            if (!string.IsNullOrEmpty(e.CellValue2?.ToString()))
             {
                 n2 = double.Parse(e.CellValue2.ToString());
             }

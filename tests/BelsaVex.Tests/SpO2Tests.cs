@@ -163,6 +163,8 @@ public class SpO2Tests
         string name = "spo2test-editor";
         string seqDir = Path.Combine(Utils.AutoSPO2Path, name + "_" + DateTime.Now.ToString("yyyyMMdd"));
         File.Delete(Table(name));
+        object[] partlyTyped = null;
+        Exception sortError = new Exception("not sorted");
         Gui.Run(main =>
         {
             var page = Page(main);
@@ -175,6 +177,24 @@ public class SpO2Tests
                 }));
                 var grid = Gui.Field<MyDataGridView>(f, "dataGridSPO2");
                 int spo2Column = grid.ColumnCount - 1;
+                // A row left partly typed keeps its value when its suggestions go; its copy
+                // pastes the zeros as empty cells, which sort as 0.
+                Type(grid, 0, 0, "12");
+                grid.CurrentCell = grid[1, 0];
+                grid.CurrentCell = grid[0, 1];
+                partlyTyped = new[] { grid[0, 0].Value, grid[1, 0].Value };
+                grid.Rows[0].Selected = true;
+                Call(f, "onDataGridKeyDown", grid, new KeyEventArgs(Keys.Control | Keys.C));
+                grid.CurrentCell = grid[0, 1];
+                Call(f, "onDataGridKeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
+                // Mono's Sort raises no SortCompare, so the header click's handler is called as Windows does.
+                var compare = new DataGridViewSortCompareEventArgs(grid.Columns[1], grid[1, 0].Value, grid[1, 1].Value, 0, 1);
+                sortError = Record.Exception(() => Call(f, "onSortCompare", grid, compare));
+                for (int i = 0; i < 2; i++)
+                {
+                    grid.CurrentCell = grid[0, 0];
+                    Call(f, "onDataGridKeyDown", grid, new KeyEventArgs(Keys.Control | Keys.Delete));
+                }
                 var rows = new[] { new[] { "10", "1000", "20", "1000", "100" }, new[] { "20", "1000", "20", "1000", "90" }, new[] { "15", "1000", "10", "1000", "80" } };
                 for (int r = 0; r < rows.Length; r++)
                 {
@@ -223,6 +243,8 @@ public class SpO2Tests
         });
         File.Delete(Table(name));
         Directory.Delete(seqDir, true);
+        Assert.Equal(new object[] { "12", null }, partlyTyped);
+        Assert.Null(sortError);
     }
 
     [Fact]
