@@ -27,6 +27,8 @@ namespace BelsaVex {
         private double[] samplingTime = new double[(int)PPGSampling.Max];
         private int[] maxPeak = new int[(int)PPGSampling.Max];
 
+        private readonly object curveLock = new object();
+
         /// <summary>
         /// 掃描線
         /// </summary>
@@ -127,7 +129,7 @@ namespace BelsaVex {
             // called.
             samplingTime = new double[(int)PPGSampling.Max];
             for(int i = 0; i < (int)PPGSampling.Max; i++) {
-                this.GraphPane.CurveList[i].Clear();
+                lock (curveLock) this.GraphPane.CurveList[i].Clear();
             }
             this.Invalidate();
         }
@@ -320,7 +322,7 @@ namespace BelsaVex {
             samplingTime[index] += PointTime;
 
             if(ignoreOverRange) {
-                (graph.CurveList[index] as LineItem).AddPoint(samplingTime[index], value);
+                lock (curveLock) (graph.CurveList[index] as LineItem).AddPoint(samplingTime[index], value);
 
                 // With ignoreOverRange the point is always added and the curve never wraps. The
                 // return value tells the caller to stop once the clock passes timeMax.
@@ -337,10 +339,10 @@ namespace BelsaVex {
                 } else if(samplingTime[index] > timeMax) {
                     // 時間超過最大值，歸零重新繪製
                     samplingTime[index] = 0;
-                    (graph.CurveList[index] as LineItem).Clear();
+                    lock (curveLock) (graph.CurveList[index] as LineItem).Clear();
                 }
 
-                (graph.CurveList[index] as LineItem).AddPoint(samplingTime[index], value);
+                lock (curveLock) (graph.CurveList[index] as LineItem).AddPoint(samplingTime[index], value);
                 if(redraw) {
                     // 立即重新繪畫
                     this.InvalidateGraph();
@@ -373,6 +375,12 @@ namespace BelsaVex {
                 this.Refresh();
 
                 IsDrawing = false;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e) {
+            lock (curveLock) {
+                base.OnPaint(e);
             }
         }
 
