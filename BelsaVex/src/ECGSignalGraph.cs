@@ -96,7 +96,7 @@ namespace BelsaVex
         {
             // Curve 0 is the only curve, added in the constructor. Sampling and ResetGraph both
             // rely on it being at index 0.
-            GraphPane.CurveList[0].Clear();
+            lock (curveLock) GraphPane.CurveList[0].Clear();
             Invalidate();
         }
 
@@ -132,11 +132,11 @@ namespace BelsaVex
             // the new pass starts from an empty curve.
             if (time < lastTime)
             {
-                GraphPane.CurveList[0].Clear();
+                lock (curveLock) GraphPane.CurveList[0].Clear();
                 redraw = true;
             }
 
-            GraphPane.CurveList[0].AddPoint(time, ac + dc);
+            lock (curveLock) GraphPane.CurveList[0].AddPoint(time, ac + dc);
 
             // Mono's Invalidate is not thread-safe, so a call from the device thread is posted.
             if (redraw && InvokeRequired)
@@ -286,6 +286,14 @@ namespace BelsaVex
             Refresh();
         }
 
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            lock (curveLock)
+            {
+                base.OnPaint(e);
+            }
+        }
+
         #endregion
 
         #region Component Designer generated code
@@ -333,6 +341,8 @@ namespace BelsaVex
         private double baseline = 0;
         private VoltageUnit volUnit = VoltageUnit.Unit10;
         private double lastTime = 0;
+
+        private readonly object curveLock = new object();
 
         #endregion
 
