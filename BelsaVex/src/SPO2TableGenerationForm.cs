@@ -677,11 +677,19 @@ namespace BelsaVex
         {
             for (int i = 0; i < 4; i++)
             {
-                if (this.dataGridSPO2[i, row].Style.Font != null && this.dataGridSPO2[i, row].Style.Font.Italic)
+                if (IsSuggested(i, row))
                     this.dataGridSPO2[i, row].Value = null;
                 this.dataGridSPO2[i, row].Style.SelectionForeColor = Color.White;
                 this.dataGridSPO2[i, row].Style.Font = new Font(dataGridSPO2.Font, FontStyle.Regular);
             }
+        }
+
+        /// <summary>
+        /// onCellEnter shows a suggested value in italic, so the font tells it from a typed one.
+        /// </summary>
+        private bool IsSuggested(int column, int row)
+        {
+            return this.dataGridSPO2[column, row].Style.Font != null && this.dataGridSPO2[column, row].Style.Font.Italic;
         }
         #endregion
 
@@ -884,8 +892,8 @@ namespace BelsaVex
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    // Only suggested (italic) cells are kept; a value typed before stays.
-                    bool suggested = this.dataGridSPO2[i, e.RowIndex].Style.Font != null && this.dataGridSPO2[i, e.RowIndex].Style.Font.Italic;
+                    // Only suggested cells are kept; a value typed before stays.
+                    bool suggested = IsSuggested(i, e.RowIndex);
                     this.dataGridSPO2[i, e.RowIndex].Style.SelectionForeColor = Color.White;
                     this.dataGridSPO2[i, e.RowIndex].Style.Font = new Font(dataGridSPO2.Font, FontStyle.Regular);
                     if (i != e.ColumnIndex && suggested)
